@@ -1,0 +1,16 @@
+namespace SYBETRO.IO.Annotations
+{
+    /// <summary>
+    /// Numeric values are fixed; keep them when adding members.
+    /// </summary>
+    public enum AssertionConditionType
+    {
+        IS_TRUE = 0,
+
+        IS_FALSE = 1,
+
+        IS_NULL = 2,
+
+        IS_NOT_NULL = 3
+    }
+}

@@ -1,0 +1,10 @@
+namespace SYBETRO.IO.DMIS
+{
+    /// <summary>
+    /// A header entry that carries only a text value.
+    /// </summary>
+    public interface IDmisHeaderControl
+    {
+        string Value { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using SYBETRO.Tools;
+using SYBETRO.Tools.CommonTools;
+using SYBETRO.Tools.MathTools;
+using SYBETRO.Tools.MathTools.Tolerances;
+using PiWeb.MeshModel;
+
+namespace SYBETRO.IO.IppDms
+{
+    internal class DmsTools
+    {
+        /// <summary>
+        /// Each call makes a fresh random uuid, so two objects never share an id made here.
+        /// </summary>
+        public static ID4Objects GetNewId4Objects()
+        {
+            var idFor = new ID4Objects
+            {
+                uuid = Guid.NewGuid().ToString()
+            };
+            return idFor;
+        }
+    }
+}
