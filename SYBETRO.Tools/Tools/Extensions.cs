@@ -1,0 +1,96 @@
+#region
+
+using System;
+using System.Globalization;
+using System.Text;
+using SYBETRO.Tools.CommonTools;
+
+#endregion
+
+namespace SYBETRO.Tools
+{
+    /// <summary>
+    /// Extension methods on strings, numbers, enums and StringBuilder used throughout SYBETRO.
+    /// </summary>
+    public static class Extensions
+    {
+        #region String
+
+        /// <summary>
+        /// string.Format that never throws: a bad format gives the format text itself.
+        /// </summary>
+        public static string TryFormat(this string format, params object[] args)
+        {
+            try
+            {
+                return string.Format(format, args);
+            }
+            catch (FormatException)
+            {
+                return format;
+            }
+        }
+
+        public static string StrNonNull(this string s) => s ?? string.Empty;
+
+        public static bool IsNumeric(this string s) => SYBETROTools.IsNumeric(s);
+
+        public static double S2D(this string s) => SYBETROTools.S2D(s);
+
+        /// <summary>
+        /// Integer value of the text, 0 when it is none.
+        /// </summary>
+        public static int ToInt(this string s) => int.TryParse(s?.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : 0;
+
+        /// <summary>
+        /// A custom property value as bool: "true"/"1" (any case) is true, everything else false.
+        /// </summary>
+        public static bool AsBool(this string s)
+        {
+            s = s?.Trim();
+            return string.Equals(s, "true", StringComparison.OrdinalIgnoreCase) || s == "1";
+        }
+
+        public static int AsInt(this string s) => s.ToInt();
+
+        /// <summary>
+        /// A custom property value as double, double.MaxValue when it is no number.
+        /// </summary>
+        public static double AsDouble(this string s) => SYBETROTools.S2D(s);
+
+        #endregion
+
+        #region Numbers and enums
+
+        /// <summary>
+        /// False for double.MaxValue (the "not set" mark), NaN and infinity.
+        /// </summary>
+        public static bool IsProper(this double d) => d != double.MaxValue && !double.IsNaN(d) && !double.IsInfinity(d);
+
+        /// <summary>
+        /// Invariant text with the format, or an empty string for a value that is not proper.
+        /// </summary>
+        public static string ToSafeStr(this double d, string fmt) => d.IsProper() ? SYBETROTools.D2S(d, fmt) : string.Empty;
+
+        /// <summary>
+        /// The enum value's [Description] text, or its name.
+        /// </summary>
+        public static string GetDescription(this Enum value) => EnumUtil.GetDescription(value);
+
+        #endregion
+
+        #region StringBuilder
+
+        /// <summary>
+        /// Appends the text as a line unless it is null or empty.
+        /// </summary>
+        public static StringBuilder AppendNotEmptyLine(this StringBuilder sb, string text)
+        {
+            if (!string.IsNullOrEmpty(text))
+                sb.AppendLine(text);
+            return sb;
+        }
+
+        #endregion
+    }
+}
