@@ -139,9 +139,10 @@ namespace SYBETRO
                 SYBETRO.LastUpdate = DateTime.FromFileTime(File.GetLastWriteTime(versionInfo.FileName).ToFileTime()).ToString("dd. MMMM yyyy - HH:mm:ss");
                 SYBETRO.Version = new Version(versionInfo.FileVersion.Replace(",", "."));
 
-                // The all-users folder sits under Program Files, named after the firm, and keyed
-                // by the same versioned folder name as the user data folder.
-                SYBETRO.AllUsersDir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + "\\Pelrebex-3d\\" + SYBETRO_DIR_NAME + "\\";
+                // The all-users folder sits under Program Files (%ProgramFiles%; Mono's special
+                // folder is empty), named after the firm, and keyed by the same versioned folder
+                // name as the user data folder.
+                SYBETRO.AllUsersDir = (Environment.GetEnvironmentVariable("ProgramFiles") ?? Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles)) + "\\Pelrebex-3d\\" + SYBETRO_DIR_NAME + "\\";
                 FlexTextCatalogConfig.SYBETROAllUsersDir = SYBETRO.AllUsersDir;
                 // Version-specific subfolder below the all-users folder, e.g. "...\\PolyWorks
                 // 2019\\".
@@ -691,13 +692,14 @@ namespace SYBETRO
                 if (SYBETROConfig.Default.General.PlugInLog)
                 {
                     // The trace goes to the user debug folder and also to a common diagnostics
-                    // folder under ProgramData for this host major.
+                    // folder under ProgramData (%ProgramData%; Mono's special folder is the
+                    // system's /usr/share) for this host major.
                     CsvFileTarget.Init(Init.DebugDir, "-SYBETROTrace.csv", "CsvFileTarget");
 
                     // Also log to a directory we can get to.
                     string secondarydiag =
                         Path.Combine(
-                            Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                            Environment.GetEnvironmentVariable("ProgramData") ?? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
                             String.Format("InnovMetric\\PolyWorks.{0}\\Diagnostics\\SYBETRO",
                                            Init.PolyWorks.Version.Major));
 
@@ -1131,6 +1133,7 @@ namespace SYBETRO
                         break;
 
                     case EExportType.Type.DMIS:
+                    case EExportType.Type.FTXT_DMIS3D:
                         DmisCompiler dmic = new DmisCompiler(Init);
                         // The export path is recorded for the DMIS window before the header
                         // dialog.
@@ -1155,7 +1158,9 @@ namespace SYBETRO
                                 return false;
                             }
                         }
-                        DmisCompiler.DmisHeader = dmisForm.DmisHeader;
+                        // The Valvivia export (FTXT_DMIS3D) has set its own header.
+                        if (exportType == EExportType.Type.DMIS)
+                            DmisCompiler.DmisHeader = dmisForm.DmisHeader;
                         DmisCompiler.DmisObjectHeader = dmisForm.DmisObjectHeader;
                         dmic.SetEncoding(DmisConfig.Default.LastSelectedDmisEncoding);
                         dmic.SaveToFile(sybetroObj, strExportFile);
@@ -1168,6 +1173,7 @@ namespace SYBETRO
                         break;
 
                     case EExportType.Type.FLEX_TEXT:
+                    case EExportType.Type.FTXT_WS:
                         if (showHeaderDialog)
                         {
                             var dlgFlexTextHeader = new ExportFlexTextForm(false) { TopLevel = true };
@@ -1209,9 +1215,12 @@ namespace SYBETRO
 
                     case EExportType.Type.IppZip:
                         {
+                            // The original plan is looked up in the user-data folder beside the
+                            // workspace ("<workspace>_Files\user-data"); ".zip" is added on saving.
+                            Command.ProjectPropertiesWorkspace_FilenameGet(out MString workspace).Execute();
                             var converter = new DmsConverter();
-                            var template = converter.GetInspection("T:\\Projects\\Sample Project\\TestWorkspace_Files\\user-data");
-                            template.SaveToZipFile("C:\\Users\\jdoe\\Desktop\\IppTst");
+                            var template = converter.GetInspection(SYBETROTools.GetPathWithoutExtension((string)workspace) + @"_Files\user-data");
+                            template.SaveToZipFile(SYBETROTools.GetPathWithoutExtension(strExportFile));
                         }
                         break;
 

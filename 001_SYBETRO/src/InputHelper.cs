@@ -113,7 +113,7 @@ namespace SYBETRO
         /// filter leaves it out.
         /// </summary>
         public enum Type
-        { NONE = -1, FIRST = 0, IXVIVAN_CSV = FIRST, IXVIVAN_IST = 1, IXVIVAN_SOL = 2, VALVIVIA_CSV = 3, EVLELIX = 4, VW_CSV = 5, DMIS = 6, GOM = 7, OPEL = 8, FLEX_TEXT = 9, PIWEB_MESH_MODEL = 10, COUNT = 11, IppZip = 12 };
+        { NONE = -1, FIRST = 0, IXVIVAN_CSV = FIRST, IXVIVAN_IST = 1, IXVIVAN_SOL = 2, VALVIVIA_CSV = 3, EVLELIX = 4, VW_CSV = 5, DMIS = 6, GOM = 7, OPEL = 8, FLEX_TEXT = 9, PIWEB_MESH_MODEL = 10, COUNT = 11, IppZip = 12, FTXT_DMIS3D = 13, FTXT_WS = 14 };
 
         public static string ToString(EExportType.Type t)
         {

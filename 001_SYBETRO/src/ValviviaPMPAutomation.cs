@@ -17,7 +17,7 @@ using Attribute = SYBETRO.IO.FlexText.Attribute;
 
 namespace SYBETRO
 {
-    public class ValviviaPMPAutomation
+    public partial class ValviviaPMPAutomation
     {
         private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 

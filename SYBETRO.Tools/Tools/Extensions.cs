@@ -43,6 +43,11 @@ namespace SYBETRO.Tools
         public static int ToInt(this string s) => int.TryParse(s?.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : 0;
 
         /// <summary>
+        /// Double value of the text (invariant culture), NaN when it is none.
+        /// </summary>
+        public static double ToDouble(this string s) => double.TryParse(s?.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : double.NaN;
+
+        /// <summary>
         /// A custom property value as bool: "true"/"1" (any case) is true, everything else false.
         /// </summary>
         public static bool AsBool(this string s)
@@ -54,9 +59,10 @@ namespace SYBETRO.Tools
         public static int AsInt(this string s) => s.ToInt();
 
         /// <summary>
-        /// A custom property value as double, double.MaxValue when it is no number.
+        /// A custom property value as double: 0 when it is not set, double.MaxValue when it is no
+        /// number.
         /// </summary>
-        public static double AsDouble(this string s) => SYBETROTools.S2D(s);
+        public static double AsDouble(this string s) => PW.CustomProperties.CpValue.AsDouble(s);
 
         #endregion
 

@@ -65,11 +65,12 @@ namespace SYBETRO.Tools
         }
 
         /// <summary>
-        /// Formats invariant with the given .NET format string.
+        /// Formats invariant with the given .NET format string; an undefined value (MaxValue, NaN)
+        /// gives an empty text.
         /// </summary>
         public static string D2S(double d, string fmt = "0.######")
         {
-            return d.ToString(fmt, CultureInfo.InvariantCulture);
+            return d.IsProper() ? d.ToString(fmt, CultureInfo.InvariantCulture) : string.Empty;
         }
 
         public static bool IsNumeric(string s)

@@ -10,7 +10,6 @@ using SYBETRO.Tools.LoggingSystem;
 using SYBETRO.Tools.Brineren;
 using SYBETRO.Tools.Pipes;
 using MsclEngine.COM;
-using Device = SYBETRO.Tools.Brineren.Device;
 using SYBETRO.Tools.CommonTools;
 
 
@@ -514,8 +513,7 @@ namespace SYBETRO.BRINEREN
         {
             try
             {
-                // A device that was never connected has a null mDevice. The resulting exception is
-                // caught, and the device's state then stays unchanged.
+                // A device that was never connected sends its DeviceId -1, which the helper ignores.
                 WriteToPipe(ECommEvent.RemoveDevice, device.mDevice.DeviceId.ToString());
                 device.mDevice.DeviceId = -1;
                 device.State = Device.EState.Disconnected;

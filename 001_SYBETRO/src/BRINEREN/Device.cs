@@ -33,6 +33,7 @@ namespace SYBETRO.BRINEREN
         /// </summary>
         public Device()
         {
+            mDevice = new MwlDevice();
             mDevice.DeviceId = -1;
             State = EState.Disconnected;
         }

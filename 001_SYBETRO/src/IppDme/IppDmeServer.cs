@@ -1,6 +1,6 @@
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem.DLog;
-using SYBETROConfig;
+using static SYBETRO.SYBETROConfig;
 using Logger = SYBETRO.Tools.LoggingSystem.DLog.Logger;
 
 namespace SYBETRO.IppDme

@@ -339,7 +339,7 @@ namespace SYBETRO.IppDms
         /// <returns>Inspection Plan</returns>
         public static async Task<InspectionPlan> LoadInspectionPlanAsync(string uuid)
         {
-            var requestInspectionPlan = new loadInspectionPlanRequest
+            var requestInspectionPlan = new IO.IppDms.loadInspectionPlanRequest
             {
                 Sender = SenderAppId,
                 Mode = "r_locked",

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using SYBETRO.Base.Init;
 using SYBETRO.Properties;
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem.DLog;

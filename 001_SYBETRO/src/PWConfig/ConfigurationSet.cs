@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using SYBETRO.Base;
+using static SYBETRO.Base;
 using SYBETRO.Tools;
 using SYBETRO.Tools.CommonTools;
 using SYBETRO.Tools.LoggingSystem;

@@ -32,7 +32,7 @@ namespace SYBETRO.Tools
                 currValues = line.Split(new[] { ',' });
                 if (currValues.Length == 3)
                 {
-                    if (Vec3D.TryParse(currValues[0], currValues[1], currValues[2], out valueLine))
+                    if (Vec3D.TryParse(currValues[0], currValues[1], currValues[2], ref valueLine))
                     {
                         points.Add(valueLine);
                     }

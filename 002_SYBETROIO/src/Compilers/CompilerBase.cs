@@ -4,27 +4,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using SYBETRO.PW.LoggingSystem;
-using SYBETRO.PW.Macros;
-using SYBETRO.PW.Macros.Enums;
 using SYBETRO.PW.PWObjects;
-using SYBETRO.PW.ShowErrorMessages;
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem.DLog;
-using SYBETRO.Tools.Messages;
 using SYBETRO.Tools.Properties;
 using SYBETRO.PW.CustomProperties;
-using SYBETRO.PW.Measured;
 using SYBETRO.PW.PWObjects.Attributes;
-using SYBETRO.PW.PWObjects.Features.Completed;
-using PolyWorks;
-using SYBETRO.PW.PWObjects.Generate.Alignment;
-using SYBETRO.IO.Actions;
 using SYBETRO.Tools.Math;
-using SYBETRO.PW.PWObjects.Features.Completed.Dim;
-using SYBETRO.PW.PWObjects.Features.Completed.Cst;
-using SYBETRO.PW.PWObjects.Features.Completed.GDT;
-using SYBETRO.PW.PWObjects.Features.Completed.Points;
 
 namespace SYBETRO.IO.Compilers
 {

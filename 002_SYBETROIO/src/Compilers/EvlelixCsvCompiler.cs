@@ -7,7 +7,7 @@ using SYBETRO.IO.Common;
 using SYBETRO.PW.CustomProperties;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.Tools;
-using SYBETRO.Tools.LoggingSystem;
+using DLog = SYBETRO.Tools.LoggingSystem.DLog;
 using SYBETRO.Tools.Math;
 
 namespace SYBETRO.IO.Compilers

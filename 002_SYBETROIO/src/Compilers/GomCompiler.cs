@@ -184,7 +184,7 @@ namespace SYBETRO.IO.Compilers
             public virtual void Gather(string[] _GOM, bool nominal, bool measure)
             {
                 var str = "\"Nein\"";
-                if (Obj.GetCPVal(SYBETRO.PW.CustomProperties.ObjectCustomProperties.NoExport).AsBool) str = "\"Ja\"";
+                if (Obj.GetCPVal(SYBETRO.PW.CustomProperties.ObjectCustomProperties.NoExport).AsBool()) str = "\"Ja\"";
                 // Column 50 is the inactive flag, "Ja" when the NoExport custom property is set
                 // and "Nein" otherwise; it already carries its own quotes because createGOMString
                 // quotes only columns 0 and 1 in data rows.

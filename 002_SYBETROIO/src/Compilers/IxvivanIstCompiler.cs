@@ -9,7 +9,6 @@ using SYBETRO.Tools.Math;
 using SYBETRO.PW.PWObjects.Attributes;
 using SYBETRO.PW.CustomProperties;
 using SYBETRO.Tools;
-using SYBETRO.Tools.PolyWorks;
 
 namespace SYBETRO.IO.Compilers
 {
@@ -598,8 +597,8 @@ namespace SYBETRO.IO.Compilers
             // The caller's header text comes before the generated comment block.
             res.AppendLine(_headerStr);
             string comment = "// SYBETRO++ Generated IXVIVANMess Ist-File"
-                                   + Environment.NewLine + "// Version: " + CompilerBase.GetSYBETROVersionString()
-                                   + Environment.NewLine + "// PolyWorks version: " + CompilerBase.GetPolyWorksVersionString()
+                                   + Environment.NewLine + "// Version: " + GetSYBETROVersionString()
+                                   + Environment.NewLine + "// PolyWorks version: " + GetPolyWorksVersionString()
                                    + Environment.NewLine + "// Date: " + CompilerBase.GetDateTimeStamp("dd.MMM.yyyy, HH:mm") // Whole European world is able to read this one
                                    + Environment.NewLine + "// Pelrebex-3d AG";
             res.AppendLine(comment);

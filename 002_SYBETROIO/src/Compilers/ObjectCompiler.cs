@@ -1,4 +1,3 @@
-using SYBETRO.PW.LoggingSystem;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem.DLog;

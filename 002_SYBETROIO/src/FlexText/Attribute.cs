@@ -30,7 +30,7 @@ namespace SYBETRO.IO.FlexText
                 PossibleVals = new string[Enum.GetValues(t).Length];
                 var i = 0;
                 foreach (var v in Enum.GetValues(t)) {
-                    PossibleVals[i++] = v.GetDescription();
+                    PossibleVals[i++] = ((Enum)v).GetDescription();
                 }
             }
         }

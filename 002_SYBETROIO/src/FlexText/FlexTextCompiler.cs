@@ -6,11 +6,10 @@ using SYBETRO.IO.Compilers;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.Tools;
 using SYBETRO.Tools.Math;
-using SYBETRO.Tools.LoggingSystem;
+using DLog = SYBETRO.Tools.LoggingSystem.DLog;
 
 using SYBETRO.PW.PWObjects.Attributes;
 using System.Collections;
-using SYBETRO.PW.PWObjects.Status;
 
 namespace SYBETRO.IO.FlexText
 {

@@ -1,7 +1,6 @@
 using System;
 using SYBETRO.PW.PWObjects.Attributes;
 using SYBETRO.Tools.CommonTools;
-using SYBETRO.Tools.MathTools.Tolerances;
 
 using PW = SYBETRO.PW.PWObjects.Attributes;
 

@@ -10,5 +10,6 @@ namespace SYBETRO.IO.IppDms
         public const string IPP_AngleBetween = "IPP_AngleBetween";
         public const string IPP_DistanceBetween = "IPP_DistanceBetween";
         public const string IPP_Construct_IPE_Line = "IPP_Construct_IPE_Line";
+        public const string ConstructLimitedLineUuid = "IPP_Construct_IPE_LimitedLine";
     }
 }

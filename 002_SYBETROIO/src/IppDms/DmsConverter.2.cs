@@ -2,21 +2,12 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
-using SYBETRO.IO.IppDms.IDmsTypes;
-using SYBETRO.MsclMacros;
-using SYBETRO.MsclMacros.Protocol;
-using SYBETRO.MsclMacros.Protocol.Msclm2Reference;
-using SYBETRO.PW.IO;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.PW.PWObjects.Attributes;
-using SYBETRO.PW.PWObjects.Enums;
-using SYBETRO.PW.PWObjects.Features;
-using SYBETRO.PW.PWObjects.Results;
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem.DLog;
 using SYBETRO.Tools.Math;
 using SYBETRO.Tools.Properties;
-using Matrix = SYBETRO.Tools.Math.Matrix;
 
 namespace SYBETRO.IO.IppDms
 {
@@ -51,6 +42,7 @@ namespace SYBETRO.IO.IppDms
                 ipeObject.AxisDist_X = pwObject.Distance.X.Nominal;
                 ipeObject.AxisDist_Y = pwObject.Distance.Y.Nominal;
                 ipeObject.AxisDist_Z = pwObject.Distance.Z.Nominal;
+                ipeObject.AxisDist_XSpecified = ipeObject.AxisDist_YSpecified = ipeObject.AxisDist_ZSpecified = true;
             }
 
             public void ReadFromPwInspected(PwDistance pwObject, IPE_Distance ipeObject, Inspected_IPE_Distance inspectedIpeObject)
@@ -58,6 +50,7 @@ namespace SYBETRO.IO.IppDms
                 inspectedIpeObject.AxisDist_X = pwObject.Distance.X.Measured;
                 inspectedIpeObject.AxisDist_Y = pwObject.Distance.Y.Measured;
                 inspectedIpeObject.AxisDist_Z = pwObject.Distance.Z.Measured;
+                inspectedIpeObject.AxisDist_XSpecified = inspectedIpeObject.AxisDist_YSpecified = inspectedIpeObject.AxisDist_ZSpecified = true;
             }
 
             public void WriteToPw(PwDistance pwObject, IPE_Distance ipeObject)
@@ -107,7 +100,7 @@ namespace SYBETRO.IO.IppDms
     {
         public DmsSymmetricPointConverter() : base("IPP_Symmetry")
         {
-            AddVectorMap(pw => pw.Position, dms => dms.Origin, inspectedDms => inspectedDms.Origin, setDispatchFlagCenterPoint: true);
+            AddVectorMap(pw => pw.Position, dms => dms.Origin, inspectedDms => inspectedDms.Origin);
             // A point only has a position, so any orientation given in the exchange data must be
             // left unset.
             PropertyMaps.Add(new VecMustBeUnusedMap( dms => dms.Orientation ));
@@ -128,7 +121,7 @@ namespace SYBETRO.IO.IppDms
     {
         public DmsPointConverter()
         {
-            AddVectorMap(pw => pw.Position, dms => dms.Origin, inspectedDms => inspectedDms.Origin, setDispatchFlagCenterPoint: true);
+            AddVectorMap(pw => pw.Position, dms => dms.Origin, inspectedDms => inspectedDms.Origin);
             PropertyMaps.Add(new VecMustBeUnusedMap( dms => dms.Orientation ));
         }
         public override bool CanConvertFromPw(IPwObject pwObject)
@@ -155,7 +148,7 @@ namespace SYBETRO.IO.IppDms
         {
             // The main axis is passed along with the origin, so the position mapping can use the
             // surface normal.
-            AddVectorMap(pw => pw.Position, dms => dms.Origin, inspectedDms => inspectedDms.Origin, dms => dms.MainAxis, setDispatchFlagCenterPoint: true);
+            AddVectorMap(pw => pw.Position, dms => dms.Origin, inspectedDms => inspectedDms.Origin, dms => dms.MainAxis);
             AddVectorMap(pw => pw.Normal, dms => dms.MainAxis, inspectedDms => inspectedDms.MainAxis);
             PropertyMaps.Add(new VecMustBeUnusedMap( dms => dms.Orientation ));
         }

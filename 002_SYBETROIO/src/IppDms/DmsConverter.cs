@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using SYBETRO.IO.IppDms.Converters.Generic;
-using SYBETRO.MsclMacros.DataTypes;
 using SYBETRO.PW;
 using SYBETRO.PW.CustomProperties;
 using SYBETRO.PW.PWObjects;
@@ -105,7 +103,7 @@ namespace SYBETRO.IO.IppDms
                 }
 
                 //apply alignments (rps XYZ)
-                foreach (var group in grpLst.Where(group => group.Function?.Single() == "Alignment"))
+                foreach (var group in grpLst.Where(group => group.Function?.FirstOrDefault() == "Alignment"))
                 {
                     foreach (var ipeRef in group.IPE_ref)
                     {
@@ -330,7 +328,7 @@ namespace SYBETRO.IO.IppDms
                         // dmsObj stays null when the plan has no IPE with this uuid. It is passed
                         // on like that.
                         inspection.TryGetIpeByUuid(uuid, out var dmsObj);
-                        var converter = DmsConverterFactory.GetConverter(pwObj);
+                        var converter = dmsObj != null ? DmsConverterFactory.GetConverter(dmsObj) : DmsConverterFactory.GetConverter(pwObj);
                         converter.PropertyMapFromInspectedIpeToPw(pwObj, dmsObj, inspectedIpe as Inspected_IPE_Single);
                         storage.AddObject(pwObj);
                     }
@@ -396,7 +394,7 @@ namespace SYBETRO.IO.IppDms
         /// </summary>
         private Dictionary<string, DmsQcInternalList> GetTolerancesByIpe(InspectionPlan inspectionPlan)
         {
-            var tolerancesById = inspectionPlan.Tolerance.ToDictionary(tolerance => tolerance.SystemID.uuid);
+            var tolerancesById = (inspectionPlan.Tolerance ?? new Tolerance[0]).ToDictionary(tolerance => tolerance.SystemID.uuid);
             var result = new Dictionary<string, DmsQcInternalList>();
             // With no QC at all, no IPE gets any tolerances.
             if (inspectionPlan.QC == null) 
@@ -528,7 +526,7 @@ namespace SYBETRO.IO.IppDms
 
             if (inspectionOut.InspectionPlan == null)
             {
-                inspectionOut.InspectionPlan = new InspectionPlan();
+                inspectionOut.InspectionPlan = new InspectionPlan { IPE = new IPE[0] };
             }
 
             var ipeList = new List<IPE>();
@@ -550,8 +548,8 @@ namespace SYBETRO.IO.IppDms
                     if (dmsObj == null || dmsObj.GetType() != converter.IpeType)
                     {
                         dmsObj = converter.CreateIpeObject();
-                        ipeList.Add(dmsObj);
                     }
+                    ipeList.Add(dmsObj);
 
                     converter.PropertyMapFromPwToIpe(pwObject, dmsObj);
                     converter.ReadCustPropFromPwObject(pwObject, dmsObj);
@@ -624,9 +622,10 @@ namespace SYBETRO.IO.IppDms
                 }
             }
 
-            // The IPE, tolerance and result arrays replace what was in the loaded file.
+            // The IPE, tolerance, QC and result arrays replace what was in the loaded file.
             inspectionOut.InspectionPlan.IPE = ipeList.ToArray();
             inspectionOut.InspectionPlan.Tolerance = tolList.ToArray();
+            inspectionOut.InspectionPlan.QC = qcList.ToArray();
             inspectionOut.Inspection = new Inspection{Inspected_IPE = inspectedIpeList.ToArray()};
 
             return inspectionOut;

@@ -45,6 +45,9 @@ namespace SYBETRO.IO.IppDms
 
 			// MainAxis2 must stay unused for every hole converted through this base.
 			PropertyMaps.Add(new VecMustBeUnusedMap(dms => dms.MainAxis2));
+			// Holes are inner features; the import marks them so, as the export expects.
+			parameter = Expression.Parameter(typeof(TPwObject), "pw");
+			AddFixedValueMap(Expression.Lambda<Func<TPwObject, bool>>(Expression.Property(parameter, typeof(IIsoFeature).GetMethod("get_IsInner")), parameter), true);
 		}
 
 		/// <inheritdoc/>

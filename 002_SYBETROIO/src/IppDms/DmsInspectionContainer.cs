@@ -96,7 +96,7 @@ namespace SYBETRO.IO.IppDms
             {
                 _ipeByUuiDictionary = new Dictionary<string, IPE_Single>();
 
-                foreach (IPE ipe in InspectionPlan.IPE)
+                foreach (IPE ipe in InspectionPlan?.IPE ?? new IPE[0])
                 {
                     if (ipe is IPE_Single ipeSingle)
                     {

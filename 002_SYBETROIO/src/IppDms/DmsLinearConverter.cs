@@ -132,5 +132,14 @@ namespace SYBETRO.IO.IppDms
 			// DepthRestrictionSpecified is always set, so the depth value is written alongside it.
 			AddFixedValueMap(dms => dms.DepthRestrictionSpecified, true);
 		}
+
+		/// <summary>
+		/// A round hole with a depth restriction is a cylinder; the complement of
+		/// DmsRoundHoleConverter.CanConvertFromIpe, so each round hole is handled once.
+		/// </summary>
+		public override bool CanConvertFromIpe(IPE_Single dmsObject)
+		{
+			return base.CanConvertFromIpe(dmsObject) && ((IPE_RoundHole)dmsObject).DepthRestrictionSpecified;
+		}
 	}
 }

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Linq.Expressions;
 
-using SYBETRO.Tools.Extensions;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.PW.PWObjects.Attributes;
 using SYBETRO.Tools.Math;

@@ -28,5 +28,13 @@ namespace SYBETRO.IO.IppDms
 			// A round hole has no in-plane direction, so Orientation must be unused.
 			PropertyMaps.Add(new VecMustBeUnusedMap(dms => dms.Orientation));
 		}
+
+		/// <summary>
+		/// A round hole without a depth restriction is a circle (see DmsCylinderConverter).
+		/// </summary>
+		public override bool CanConvertFromIpe(IPE_Single dmsObject)
+		{
+			return base.CanConvertFromIpe(dmsObject) && !((IPE_RoundHole)dmsObject).DepthRestrictionSpecified;
+		}
 	}
 }

@@ -910,7 +910,7 @@ namespace SYBETRO.IO.IppDms
       public ToleranceMap(
         Expression<Func<TPwObject, TPwProperty>> pwProperty,
         Expression<Func<TTolerance, IntervalToleranceCriterion>> tolProp,
-        string geoObjectDetail)
+        string geoObjectDetail = null)
       {
         PwProp = new PropertyReference<TPwObject, TPwProperty>(pwProperty);
         TolProp = new PropertyReference<TTolerance, IntervalToleranceCriterion>(tolProp);

@@ -1,6 +1,5 @@
 using SYBETRO.PW.PWObjects;
 using SYBETRO.PW.PWObjects.Attributes;
-using SYBETRO.Tools.Extensions;
 using SYBETRO.Tools.Math;
 using System.Linq.Expressions;
 

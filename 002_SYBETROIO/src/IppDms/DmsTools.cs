@@ -1,9 +1,6 @@
 using System;
 using SYBETRO.Tools;
 using SYBETRO.Tools.CommonTools;
-using SYBETRO.Tools.MathTools;
-using SYBETRO.Tools.MathTools.Tolerances;
-using PiWeb.MeshModel;
 
 namespace SYBETRO.IO.IppDms
 {

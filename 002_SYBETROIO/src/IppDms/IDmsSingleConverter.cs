@@ -1,9 +1,7 @@
 namespace SYBETRO.IO.IppDms
 {
     using System;
-    using SYBETRO.IO.Extensions;
     using SYBETRO.PW.PWObjects;
-    using m3d = PiWeb.MeshModel;
 
     /// <summary>
     /// Maps one kind of single inspection feature between the exchange format and the program's

@@ -1,6 +1,5 @@
 namespace SYBETRO.IO.IppDms
 {
-    using SYBETRO.IO.Extensions;
 
     /// <summary>
     /// Converts one property value in both directions. The program side is passed by ref when

@@ -3,8 +3,6 @@ using System.IO;
 using System.ServiceModel;
 using MsclEngine;
 using SYBETRO.Tools.LoggingSystem.DLog;
-using SYBETRO.Tools.Miscellaneous;
-using PiWeb.MeshModel;
 
 namespace SYBETRO.IO.IppDms
 {

@@ -2,6 +2,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.ServiceModel;
+using SYBETRO.IO.IppDms;
 
 namespace SYBETRO.IO.IppDmsExt
 {

@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 using DateTime = System.DateTime;
 using Uri = System.Uri;
 
-namespace SYBETRO.IO.IppDmsExt {
+namespace SYBETRO.IO.IppDms {
 	[SerializableAttribute()]
 	[GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
 	[DebuggerStepThroughAttribute()]

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-namespace SYBETRO.IO.IppDmsExt
+namespace SYBETRO.IO.IppDms
 {
     [System.Serializable, System.Diagnostics.DebuggerStepThrough, System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0"), System.ComponentModel.DesignerCategoryAttribute("code"), System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.inspection-plusplus.org")]
     public class NaturalLanguageToleranceCriterion : ToleranceCriterion

@@ -1,3 +1,4 @@
+using SYBETRO.IO.IppDms;
 using System.Threading.Tasks;
 namespace SYBETRO.IO.IppDmsExt
 {

@@ -1,3 +1,4 @@
+using SYBETRO.IO.IppDms;
 namespace SYBETRO.IO.IppDmsExt {
     using System.Diagnostics;
     using System.ServiceModel;
@@ -1050,11 +1051,15 @@ namespace SYBETRO.IO.IppDmsExt {
             return base.Channel.loadInspection(request);
         }
         
-        public Inspection loadInspection(SuperID arg0) {
+        public bool loadInspection(ippInspectionFilter arg0, Sender arg1, Extension arg2, out ReturnStatus status, out Inspection[] inspections) {
             loadInspectionRequest inValue = new loadInspectionRequest();
             inValue.arg0 = arg0;
+            inValue.arg1 = arg1;
+            inValue.arg2 = arg2;
             loadInspectionResponse retVal = ((WebServiceExtensionsImpl)(this)).loadInspection(inValue);
-            return retVal.@return;
+            status = retVal.status;
+            inspections = retVal.inspections;
+            return retVal.result;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -1062,9 +1067,11 @@ namespace SYBETRO.IO.IppDmsExt {
             return base.Channel.loadInspectionAsync(request);
         }
         
-        public System.Threading.Tasks.Task<loadInspectionResponse> loadInspectionAsync(SuperID arg0) {
+        public System.Threading.Tasks.Task<loadInspectionResponse> loadInspectionAsync(ippInspectionFilter arg0, Sender arg1, Extension arg2) {
             loadInspectionRequest inValue = new loadInspectionRequest();
             inValue.arg0 = arg0;
+            inValue.arg1 = arg1;
+            inValue.arg2 = arg2;
             return ((WebServiceExtensionsImpl)(this)).loadInspectionAsync(inValue);
         }
         

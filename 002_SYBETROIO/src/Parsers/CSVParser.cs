@@ -1,4 +1,3 @@
-using SYBETRO.MsclMacros.Logging.Custom;
 
 namespace SYBETRO.IO.Parsers
 {

@@ -1489,7 +1489,7 @@ namespace SYBETRO.IO.Parsers
         #endregion
 
         /// <summary>
-        /// Bit 0 of the layer code sets IsMirror and bit 1 sets IsRpsRef. For example, 3 sets both
+        /// Bit 0 of the layer code sets IsMirrorObject and bit 1 sets IsRpsRef. For example, 3 sets both
         /// flags, and 0 clears all flags.
         /// </summary>
         private static void SetLayerFlags(IPwObject obj, int intLayerCode)
@@ -1509,7 +1509,7 @@ namespace SYBETRO.IO.Parsers
             obj.Flags = 0;
             if (strToAnalyze[0] == '1')
             {
-                obj.Flags |= EObjectFlags.IsMirror; // Mirro=1
+                obj.Flags |= EObjectFlags.IsMirrorObject; // Mirro=1
             }
 
             if (strToAnalyze[1] == '1')

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SYBETRO.PW.PWObjects;
-using SYBETRO.PW.PWObjects.Helper;
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem.DLog;
 using SYBETRO.Tools.Math;

@@ -525,7 +525,7 @@ namespace SYBETRO.IO.Parsers
         private bool IsNominal(IList<string> str)
         {
             string inspectCategory = GetVal(str,EIxvivanColumn.TYPE.InspectionCategories);
-            return !CommonTools.EnumUtil.GetValues<InspectionCategories>().Any(e=> (string.Equals(e.ToString(), inspectCategory,StringComparison.InvariantCultureIgnoreCase)));
+            return !EnumUtil.GetValues<InspectionCategories>().Any(e=> (string.Equals(e.ToString(), inspectCategory,StringComparison.InvariantCultureIgnoreCase)));
         }
 
         private Vec3D ParseAdditionalAxis(IList<string> str)

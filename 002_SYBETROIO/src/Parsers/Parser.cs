@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using SYBETRO.MsclMacros.Logging.Custom;
 using SYBETRO.PW;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.Tools.LoggingSystem.DLog;

@@ -28,7 +28,7 @@ namespace SYBETRO.Tools.CommonTools
             }
         }
 
-        public static T Deserialize<T>(string xml, XmlReaderSettings settings = null) where T : class
+        public static T Deserialize<T>(this string xml, XmlReaderSettings settings = null) where T : class
         {
             if (string.IsNullOrEmpty(xml))
                 return null;

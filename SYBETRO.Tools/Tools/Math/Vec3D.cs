@@ -109,6 +109,12 @@ namespace SYBETRO.Tools.Math
 
         public static double Distance(Vec3D a, Vec3D b) => (a - b).Length();
 
+        public double Distance(Vec3D other) => Distance(this, other);
+
+        public double DistanceToLine(Vec3D linePt, Vec3D dir) => DistanceToLine(this, linePt, dir);
+
+        public static bool IsProperDirection(Vec3D v) => v != null && v.IsProperDirection();
+
         /// <summary>
         /// Distance of the point from the line through linePt along dir.
         /// </summary>

@@ -7,7 +7,8 @@ namespace MsclEngine.Host
 {
     /// <summary>
     /// One feature of the host's open project: its kind, name, named nominal and measured values
-    /// (e.g. "Position.X"), named tolerances (lower, upper) and custom properties.
+    /// (e.g. "Position.X"), named tolerances (lower, upper), custom properties and its own
+    /// settings (e.g. inner/outer, the features it is built from).
     /// </summary>
     public class HostFeature
     {
@@ -18,6 +19,7 @@ namespace MsclEngine.Host
         public Dictionary<string, double> Measured { get; } = new Dictionary<string, double>();
         public Dictionary<string, double[]> Tolerances { get; } = new Dictionary<string, double[]>();
         public Dictionary<string, string> CustomProperties { get; } = new Dictionary<string, string>();
+        public Dictionary<string, string> Properties { get; } = new Dictionary<string, string>();
     }
 
     /// <summary>

@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 #endregion
@@ -45,6 +46,13 @@ namespace SYBETRO.Tools.LoggingSystem.DLog
         /// Raised after an entry is written; further log targets subscribe here.
         /// </summary>
         public static event Action<LogLevel, string, string, Exception> EntryWritten;
+
+        /// <summary>
+        /// The targets subscribed to <see cref="EntryWritten"/> now, in subscription order.
+        /// </summary>
+        internal static Action<LogLevel, string, string, Exception>[] Targets =>
+            EntryWritten?.GetInvocationList().Cast<Action<LogLevel, string, string, Exception>>().ToArray()
+            ?? new Action<LogLevel, string, string, Exception>[0];
 
         #endregion
 
@@ -102,7 +110,11 @@ namespace SYBETRO.Tools.LoggingSystem.DLog
 
         public void Debug(string message, string logCategory = null) => LogManager.Write(LogLevel.Debug, Name, message, null, logCategory);
 
+        public void Debug(Exception ex, string logCategory = null) => LogManager.Write(LogLevel.Debug, Name, ex?.Message, ex, logCategory);
+
         public void Info(string message, string logCategory = null) => LogManager.Write(LogLevel.Info, Name, message, null, logCategory);
+
+        public void Info(string message, Exception ex, string logCategory = null) => LogManager.Write(LogLevel.Info, Name, message, ex, logCategory);
 
         public void Warn(string message, string logCategory = null) => LogManager.Write(LogLevel.Warn, Name, message, null, logCategory);
 
