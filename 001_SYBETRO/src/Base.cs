@@ -21,7 +21,6 @@ using SYBETRO.IO.DMIS;
 using SYBETRO.IO.FlexText;
 using SYBETRO.IO.Parsers.CSV;
 using SYBETRO.IO.PiWeb;
-using SYBETRO.Macros.Commands;
 using SYBETRO.Properties;
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem;
@@ -998,7 +997,7 @@ namespace SYBETRO
                         IxvivanCsvCompiler compiler = new IxvivanCsvCompiler(SYBETROConfig.Default.ExportIxvivanCsv.IxvivanCsvSelectedFormat.Equals("de", StringComparison.OrdinalIgnoreCase), Init, SYBETROConfig.Default.ExportIxvivanCsv.IxvivanCsvInspectionCategoriesMeasured);
 
                         string dir = Path.GetDirectoryName(strExportFile);
-                        string file = SYBETROTools.ExtractFileName(strExportFile, false);
+                        string file = SYBETROTools.ExtractFileName(strExportFile, true);
                         const string ext = ".csv";
 
                         if (!SYBETROConfig.Default.ExportIxvivanCsv.ExportFlushAndGapSeparately)
@@ -1159,8 +1158,7 @@ namespace SYBETRO
                             }
                         }
                         // The Valvivia export (FTXT_DMIS3D) has set its own header.
-                        if (exportType == EExportType.Type.DMIS)
-                            DmisCompiler.DmisHeader = dmisForm.DmisHeader;
+                        DmisCompiler.DmisHeader = dmisForm.DmisHeader;
                         DmisCompiler.DmisObjectHeader = dmisForm.DmisObjectHeader;
                         dmic.SetEncoding(DmisConfig.Default.LastSelectedDmisEncoding);
                         dmic.SaveToFile(sybetroObj, strExportFile);

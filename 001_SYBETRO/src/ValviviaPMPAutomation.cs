@@ -230,7 +230,7 @@ namespace SYBETRO
             int fileno = 1;
             do
             {
-                string newProjectName = SYBETROTools.ExtractFileName(_project.WorkspacePath, false).Replace("_", string.Empty);
+                string newProjectName = SYBETROTools.ExtractFileName(_project.WorkspacePath, true).Replace("_", string.Empty);
                 // Output names are built as N<workspace name without underscores>_<three-digit
                 // counter><extension>, with the counter starting at 1. For a workspace "A_B.pwk"
                 // the first free name is "NAB_001.ftxt" (or ".dmo"), then "NAB_002", and so on.

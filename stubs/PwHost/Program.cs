@@ -22,6 +22,13 @@ namespace PwHost
         {
             var exe = Assembly.GetExecutingAssembly().Location;
             MsclHost.Version = new Version(FileVersionInfo.GetVersionInfo(exe).FileVersion);
+            // Windows' %ProgramFiles% and %ProgramData%, unset elsewhere: folders of the installation.
+            string root = Path.GetDirectoryName(Path.GetDirectoryName(exe));
+            foreach (string folder in new[] { "ProgramFiles", "ProgramData" })
+            {
+                if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable(folder)))
+                    Environment.SetEnvironmentVariable(folder, Path.Combine(root, folder));
+            }
             Directory.CreateDirectory(Mscl.PwSystemvariables.GetUserConfigPath());
             MsclHost.CommandEchoed += line => Console.WriteLine("  | " + line);
             MsclHost.ErrorReported += message => Console.Error.WriteLine("ERROR: " + message);

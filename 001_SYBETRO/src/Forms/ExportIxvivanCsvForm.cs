@@ -1,6 +1,5 @@
 namespace SYBETRO.Forms
 {
-    using SYBETROConfig = SYBETRO.Properties.Settings;
     using SYBETRO.MsclMacros;
     using SYBETRO.PW;
     using SYBETRO.Properties;
@@ -109,10 +108,10 @@ namespace SYBETRO.Forms
                 case D3Configlib.ExportType.Nominal:
                     this.optNomPrim.Checked = true;
                     break;
-                case D3Configlib.ExportType.Measurement:
+                case D3Configlib.ExportType.Measured:
                     this.optMsrPrim.Checked = true;
                     break;
-                case D3Configlib.ExportType.NominalMeasurement:
+                case D3Configlib.ExportType.NominalAndMeasured:
                     this.optNomMsrPrim.Checked = true;
                     break;
                 // Any unrecognised stored type shows as measured-only, so a later save turns it
@@ -140,10 +139,10 @@ namespace SYBETRO.Forms
                     this.cmbInspectionCategories.Items.Add(desc);
                 }
 
-                // P500A0 is selected first so the combo keeps a valid selection if the stored
+                // S is selected first so the combo keeps a valid selection if the stored
                 // category fails to parse; Enum.Parse throws on an empty or unknown name and the
                 // catch then only logs.
-                this.cmbInspectionCategories.SelectedItem = EnumUtil.GetDescription(D3Compilers.InspectionCategories.P500A0);
+                this.cmbInspectionCategories.SelectedItem = EnumUtil.GetDescription(D3Compilers.InspectionCategories.S);
 
                 // The setting holds the enum member name, not its description, because
                 // SaveSettings writes it back with ToString on the enum value.
@@ -180,19 +179,19 @@ namespace SYBETRO.Forms
             {
                 if (this.optNomMsrPrim.Checked)
                 {
-                    D3Configlib.Default.IxvivanCsvExportType = D3Configlib.ExportType.NominalMeasurement;
+                    D3Configlib.Default.IxvivanCsvExportType = D3Configlib.ExportType.NominalAndMeasured;
                 }
                 else
                 {
-                    D3Configlib.Default.IxvivanCsvExportType = D3Configlib.ExportType.Measurement;
+                    D3Configlib.Default.IxvivanCsvExportType = D3Configlib.ExportType.Measured;
                 }
             }
 
             SYBETROConfig.Default.ExportIxvivanCsv.ExportFlushAndGapSeparately = this.checkBoxExportSeparate.Checked;
             SYBETROConfig.Default.ExportIxvivanCsv.ExportFlushAndGapLeftRightSeparately = this.checkBoxExportLeftRightSeparate.Checked;
             // Converts the shown description back to the enum member name and stores that name,
-            // with P500A0 as the value passed for text that matches no description.
-            SYBETROConfig.Default.ExportIxvivanCsv.IxvivanCsvInspectionCategoriesMeasured = EnumUtil.GetEnumValueFromDesctription(this.cmbInspectionCategories.SelectedItem.ToString(), D3Compilers.InspectionCategories.P500A0).ToString();
+            // with S as the value passed for text that matches no description.
+            SYBETROConfig.Default.ExportIxvivanCsv.IxvivanCsvInspectionCategoriesMeasured = EnumUtil.GetEnumValueFromDesctription(this.cmbInspectionCategories.SelectedItem.ToString(), D3Compilers.InspectionCategories.S).ToString();
             // Only SYBETROConfig is saved here; D3Configlib keeps its value in memory unless it
             // is saved elsewhere.
             SYBETROConfig.Default.Save();

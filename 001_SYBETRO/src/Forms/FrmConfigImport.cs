@@ -1,7 +1,5 @@
 using System;
 using System.Globalization;
-using Base.Data.Core.RefObject;
-using Base.Data.Core.RefObject.Imp;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.Tools;
 using SYBETRO.Tools.CommonTools;

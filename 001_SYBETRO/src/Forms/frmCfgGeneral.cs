@@ -1,15 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Base;
-using Base.Core.Application;
-using Base.Data.Core.Compare;
-using Base.PolyWorks.Common;
 using SYBETRO.Properties;
 using SYBETRO.Tools;
 using SYBETRO.Tools.Controls;
-using Utility;
-using Mscl = SYBETRO.MsclEngine.Mscl;
+using Mscl = MsclEngine.Mscl;
 using SYBETRO.Tools.LoggingSystem;
 using SYBETRO.Tools.LoggingSystem.DLog;
 
@@ -68,8 +63,8 @@ namespace SYBETRO.Forms
             grpCompareOptions.Visible = !SYBETRO.PW.CPolyWorksBase.RalsaroPlugin;
 
             // Shown only for 19.4 and later: 19.3 hides it, while 19.4 and 20.0 show it.
-            buttonSetSYBETROToolbar.Visible = Init.PolyWorks.Version.Major > 19 ||
-                                          (Init.PolyWorks.Version.Major == 19 && Init.PolyWorks.Version.Minor >= 4);
+            buttonSetSYBETROToolbar.Visible = Base.Init.PolyWorks.Version.Major > 19 ||
+                                          (Base.Init.PolyWorks.Version.Major == 19 && Base.Init.PolyWorks.Version.Minor >= 4);
         }
 
         public void SaveSettings()
@@ -190,7 +185,7 @@ namespace SYBETRO.Forms
         private void buttonSetSYBETROToolbar_Click(object sender, EventArgs e)
         {
             // Does nothing when no standard toolbar is available.
-            ToolbarLibrary.StandardToolbar?.Import();
+            Base.ToolbarLibrary.StandardToolbar?.Import();
         }
 
         #region Designer

@@ -196,12 +196,14 @@ namespace SYBETRO.IO.IppDms
       var tolerances = new DmsQcInternalList();
 
       // Each tolerance map is read independently; a failure is logged and that tolerance is left
-      // out of the result instead of aborting the whole export.
+      // out of the result instead of aborting the whole export. An unset tolerance gives no QC.
       foreach (var propertyMap in ToleranceMaps)
       {
         try
         {
-          tolerances.Add(propertyMap.ReadToleranceFromPwObject(pwObject));
+          var qc = propertyMap.ReadToleranceFromPwObject(pwObject);
+          if (qc != null)
+            tolerances.Add(qc);
         }
         catch (Exception ex)
         {
@@ -545,6 +547,9 @@ namespace SYBETRO.IO.IppDms
 
       public void ReadFromPw(TPwObject pwObject, TIpeObject ipeObject)
       {
+        // A custom property that is not set leaves the IPE property unspecified.
+        if (string.IsNullOrEmpty(pwObject.GetCPVal(CustomProperty)))
+          return;
         TDmsProperty value = (TDmsProperty)(Convert.ChangeType(pwObject.GetCPVal(CustomProperty), typeof(TDmsProperty)));
         _ipeProp.SetValue(ipeObject, value);
         if (_ipeProp.PropertyInfo.PropertyType != typeof(string))
@@ -943,6 +948,9 @@ namespace SYBETRO.IO.IppDms
         };
 
         var pwObj = PwProp.GetValue(pwObject);
+        // Unset limits (double.MaxValue) mean no tolerance, so no criterion is written.
+        if (!pwObj.Tolerance.IsProper())
+          return null;
         var interval = new IntervalToleranceCriterion
         {
           LowerToleranceValue = (decimal)pwObj.Tolerance.Lower,
@@ -1026,6 +1034,10 @@ namespace SYBETRO.IO.IppDms
         var interval = new IntervalToleranceCriterion();
         var lower = pwObj.Tolerance.Lower;
         var upper = pwObj.Tolerance.Upper;
+        // An axis with unset limits (double.MaxValue) has no tolerance, so no criterion is written.
+        var limits = Axis == AxisName.X ? new[] { lower.x, upper.x } : Axis == AxisName.Y ? new[] { lower.y, upper.y } : new[] { lower.z, upper.z };
+        if (!limits[0].IsProper() || !limits[1].IsProper())
+          return null;
         switch (Axis)
         {
           case AxisName.X:

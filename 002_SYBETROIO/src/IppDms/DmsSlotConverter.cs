@@ -27,8 +27,8 @@ namespace SYBETRO.IO.IppDms
 
         public override bool CanConvertFromPw(IPwObject pwObject)
         {
-            // Only circles whose IsInner is false are accepted, on top of the base check.
-            return base.CanConvertFromPw(pwObject) && pwObject is PwCircle circle && circle.IsInner == false;
+            // Only slots whose IsInner is false are accepted, on top of the base check.
+            return base.CanConvertFromPw(pwObject) && pwObject is PwSlot slot && slot.IsInner == false;
         }
         #region Nested Types
 
@@ -62,7 +62,7 @@ namespace SYBETRO.IO.IppDms
                 // The material-thickness correction is optional on export and is passed true,
                 // undoing the shift that WriteToPw applies with false.
                 if (DmsConverterOptions.Default.MaterialThicknessMoveBackNominal)
-                    DmsSingleConverter<IPE_Slot, Inspected_IPE_Slot, PwSlot>.MoveByMaterialThiknessIfRequired(ipeObject, inside, ipeObject.MainAxis.ToVec3D(), ipeObject.MainAxis2?.ToVec3D(), true);
+                    DmsSingleConverter<IPE_Slot, Inspected_IPE_Slot, PwSlot>.MoveByMaterialThiknessIfRequired(ipeObject, inside, ipeObject.MainAxis?.ToVec3D(), ipeObject.MainAxis2?.ToVec3D(), true);
             }
 
             public void ReadFromPwInspected(PwSlot pwObject, IPE_Slot ipeObject, Inspected_IPE_Slot inspectedIpeObject)

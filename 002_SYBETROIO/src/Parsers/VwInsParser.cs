@@ -377,9 +377,9 @@ namespace SYBETRO.IO.Parsers
 			strNr = strLine.Substring(char_cnt + 4, 1);
 			// Side, hand and object owner are optional and only read when the code is long enough
 			// after the first digit.
-			if ((strLine.Length - char_cnt) > 6) strSide = strLine.Substring(char_cnt + 5, 1);
-			if ((strLine.Length - char_cnt) > 7) strHand = strLine.Substring(char_cnt + 6, 1);
-			if ((strLine.Length - char_cnt) > 9) strObjOwner = strLine.Substring(char_cnt + 7, 2);
+			if ((strLine.Length - char_cnt) > 5) strSide = strLine.Substring(char_cnt + 5, 1);
+			if ((strLine.Length - char_cnt) > 6) strHand = strLine.Substring(char_cnt + 6, 1);
+			if ((strLine.Length - char_cnt) > 8) strObjOwner = strLine.Substring(char_cnt + 7, 2);
 
 			// The list order is fixed; the summary line at the end prints indices 0..8 in this
 			// order.

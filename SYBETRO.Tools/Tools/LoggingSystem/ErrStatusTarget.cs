@@ -1,6 +1,5 @@
 #region
 
-using System;
 using MsclEngine;
 using SYBETRO.Tools.LoggingSystem.DLog;
 
@@ -15,19 +14,7 @@ namespace SYBETRO.Tools.LoggingSystem
     /// </summary>
     public static class ErrStatusTarget
     {
-        #region Fields
-
-        private const string STATUS_VARIABLE = "SYBETRO_ERR_STATUS";
-        private const string MESSAGE_VARIABLE = "SYBETRO_ERR_MESSAGE";
-
         private static bool _initialized;
-
-        [ThreadStatic]
-        private static bool _writing;
-
-        #endregion
-
-        #region Functions
 
         /// <summary>
         /// Starts with status 0 and no message; later calls do nothing.
@@ -38,37 +25,14 @@ namespace SYBETRO.Tools.LoggingSystem
                 return;
             _initialized = true;
             Declare("0", "");
-            LogManager.EntryWritten += Write;
-        }
-
-        private static void Write(LogLevel level, string message, string category, Exception ex)
-        {
-            if (level != LogLevel.Error || _writing)
-                return;
-            _writing = true;
-            try
-            {
-                Declare("1", message);
-            }
-            catch (Exception)
-            {
-                // A host that cannot take the status must not break the code that logged it.
-            }
-            finally
-            {
-                _writing = false;
-            }
+            HostTarget.Subscribe(LogLevel.Error, (level, message) => Declare("1", message));
         }
 
         private static void Declare(string status, string message)
         {
-            // MSCL strings have no escapes, so double quotes become single ones.
-            string text = (message ?? "").Replace('"', '\'').Replace("\r", "").Replace('\n', ' ');
-            var cmd = Command.Custom($"DECLARE ( {STATUS_VARIABLE}, {status} )");
-            cmd.Append(Command.Custom($"DECLARE ( {MESSAGE_VARIABLE}, \"{text}\" )"));
+            var cmd = Command.Custom($"DECLARE ( SYBETRO_ERR_STATUS, {status} )");
+            cmd.Append(Command.Custom($"DECLARE ( SYBETRO_ERR_MESSAGE, \"{HostTarget.MsclText(message)}\" )"));
             cmd.Execute(CommandBase.ExecutionOptions.Silent);
         }
-
-        #endregion
     }
 }

@@ -29,6 +29,8 @@ namespace MsclEngine.Host
     /// TREEVIEW REFERENCE COUNT GET ( var ) / SELECT ( index ) / NAME ( index, "name" );
     /// ALIGN TRANSFORM USING_MATRIX CREATE_FROM_FILE SELECTED_OBJECTS ( "file" );
     /// MEASURE CONTROL CUSTOM_PROPERTY ADD ( { names } ) / GET ( "feature", "control", "name", var );
+    /// ALIGN RPS ( safetyFactor, On|Off ); MEASURE EXTRACT ( "mode" ) (the stand-in's data lies
+    /// on the nominals: every feature's measured values become its nominal ones);
     /// CONFIG FOLDER USER_CONFIGURATION GET ( var ). Any other name is looked up in
     /// <see cref="CommandCenter"/> (the commands plug-ins registered).
     /// </para>
@@ -340,6 +342,23 @@ namespace MsclEngine.Host
                 if (_selectedReference == 0)
                     throw new MsclException("no object selected");
             },
+            ["ALIGN RPS"] = (c, o) =>
+            {
+                c.Count(2);
+                c.Double(0);
+                c.OnOff(2, 2, 1);
+                c.RequireData();
+            },
+            ["MEASURE EXTRACT"] = (c, o) =>
+            {
+                c.Count(1);
+                c.RequireData();
+                foreach (var feature in HostWorkspace.Features)
+                {
+                    foreach (var nominal in feature.Nominal)
+                        feature.Measured[nominal.Key] = nominal.Value;
+                }
+            },
             ["MEASURE CONTROL CUSTOM_PROPERTY ADD"] = (c, o) =>
             {
                 c.Count(1);
@@ -415,10 +434,17 @@ namespace MsclEngine.Host
                     ? index : throw new MsclException($"{Name}: no reference {index}");
             }
 
-            public void OnOff(int min, int max)
+            public void RequireData()
+            {
+                if (HostWorkspace.Scans.Count == 0)
+                    throw new MsclException($"{Name}: no data");
+            }
+
+            /// <summary>Checks the count and that the arguments from <paramref name="first"/> on are "On" or "Off".</summary>
+            public void OnOff(int min, int max, int first = 0)
             {
                 Count(min, max);
-                if (Args.Any(a => !string.Equals(a.Value, "On", StringComparison.OrdinalIgnoreCase) &&
+                if (Args.Skip(first).Any(a => !string.Equals(a.Value, "On", StringComparison.OrdinalIgnoreCase) &&
                                   !string.Equals(a.Value, "Off", StringComparison.OrdinalIgnoreCase)))
                     throw new MsclException($"{Name}: \"On\" or \"Off\" expected");
             }

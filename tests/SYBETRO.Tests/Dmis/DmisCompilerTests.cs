@@ -1,9 +1,9 @@
-using System.IO;
+using System;
 using System.Linq;
 using MsclEngine.Host;
 using SYBETRO.IO.Common;
 using SYBETRO.IO.DMIS;
-using SYBETRO.PW;
+using SYBETRO.Tests.Compilers;
 using Xunit;
 
 namespace SYBETRO.Tests.Dmis
@@ -11,67 +11,58 @@ namespace SYBETRO.Tests.Dmis
     [Collection("HostWorkspace")]
     public class DmisCompilerTests
     {
-        /// <summary>
-        /// The host's features read back as the export does, then written as DMIS.
-        /// </summary>
-        private static string[] Export(bool nominal, bool measured, string encoding = "UTF8")
-        {
-            HostWorkspace.Reset();
-            var circle = new HostFeature { Type = "Circle", Name = "C1", Properties = { ["IsInner"] = "True" } };
-            foreach (var v in new[] { ("Position.X", 10.0, 10.1), ("Position.Y", 20.0, 20.2), ("Position.Z", 0.0, 0.0), ("Diameter", 8.0, 8.05) })
-            {
-                circle.Nominal[v.Item1] = v.Item2;
-                circle.Measured[v.Item1] = v.Item3;
-            }
-            circle.Nominal["Normal.X"] = circle.Nominal["Normal.Y"] = 0;
-            circle.Nominal["Normal.Z"] = 1;
-            circle.Tolerances["Position.X"] = new[] { -0.5, 0.5 };
-            circle.Tolerances["Position.Y"] = new[] { -0.1, 0.1 };
-            circle.Tolerances["Diameter"] = new[] { -0.1, 0.1 };
-            var slot = new HostFeature { Type = "Slot", Name = "S1", Nominal = { ["Position.X"] = 1, ["Position.Y"] = 2, ["Position.Z"] = 3, ["Length"] = 20, ["Width"] = 8,
-                ["Normal.X"] = 0, ["Normal.Y"] = 0, ["Normal.Z"] = 1, ["LengthOrientation.X"] = 1, ["LengthOrientation.Y"] = 0, ["LengthOrientation.Z"] = 0 } };
-            slot.Tolerances["Length"] = new[] { -0.2, 0.2 };
-            var hidden = new HostFeature { Type = "Plane", Name = "PL1", Selected = false, Nominal = { ["Position.X"] = 0 } };
-            HostWorkspace.Features.AddRange(new[] { circle, slot, hidden });
+        public DmisCompilerTests() => HostFeatures.Fill();
 
+        private static string[] Export(bool nominal, bool measured, string encoding)
+        {
             DmisConfig.Default.DmisExportNominal = nominal;
             DmisConfig.Default.DmisExportMeasured = measured;
-            DmisCompiler.DmisHeader = "FILNAM/'t.dmo',05.2\r\n";
-            string file = Path.GetTempFileName();
-            var compiler = new DmisCompiler(null);
-            compiler.SetEncoding(encoding);
-            Assert.True(compiler.SaveToFile(new CPWMeasure().RecoverObjects(ERecoverObjects.NominalAndMeasured, null), file));
-            DmisConfig.Default.DmisExportNominal = DmisConfig.Default.DmisExportMeasured = true;
-            HostWorkspace.Reset();
-            return File.ReadAllLines(file);
+            DmisCompiler.DmisHeader = "FILNAM/'t.dmo',05.2" + Environment.NewLine;
+            try
+            {
+                var compiler = new DmisCompiler(null);
+                compiler.SetEncoding(encoding);
+                return HostFeatures.Export(compiler, HostFeatures.Recover());
+            }
+            finally
+            {
+                DmisConfig.Default.DmisExportNominal = DmisConfig.Default.DmisExportMeasured = true;
+            }
         }
 
         [Fact]
         public void HostFeaturesAreWrittenWithActualsTolerancesAndDeviations()
         {
-            var lines = Export(true, true);
+            HostWorkspace.FindFeature("L0005").Tolerances["SurfaceDistance"] = new[] { -0.1, 0.1 };
+            var lines = Export(true, true, "UTF8");
 
-            Assert.Equal("FILNAM/'t.dmo',05.2", lines[0].TrimStart('\uFEFF'));
-            Assert.Contains("F(C1)=FEAT/CIRCLE,INNER,CART,10.0000,20.0000,0.0000,0.000000,0.000000,1.000000,8.0000", lines);
-            Assert.Contains("FA(C1)=FEAT/CIRCLE,INNER,CART,10.1000,20.2000,0.0000,0.000000,0.000000,1.000000,8.0500", lines);
-            Assert.Contains("T(C1_X)=TOL/CORTOL,XAXIS,-0.5000,0.5000", lines);
-            Assert.Contains("TA(C1_X)=TOL/CORTOL,XAXIS,0.1000,INTOL", lines);
-            Assert.Contains("TA(C1_Y)=TOL/CORTOL,YAXIS,0.2000,OUTOL", lines);
-            Assert.Contains("TA(C1_D)=TOL/DIAM,0.0500,INTOL", lines);
-            Assert.Contains("F(S1)=FEAT/CPARLN,OUTER,ROUND,CART,1.0000,2.0000,3.0000,0.000000,0.000000,1.000000,1.000000,0.000000,0.000000,20.0000,8.0000", lines);
-            Assert.Contains("T(S1_L)=TOL/WIDTH,-0.2000,0.2000,LONG", lines);
-            Assert.DoesNotContain(lines, l => l.StartsWith("FA(S1)") || l.Contains("(PL1)") || l.Contains("C1_Z"));
+            Assert.Equal("FILNAM/'t.dmo',05.2", lines[0]);
+            Assert.Contains("F(L0001)=FEAT/CIRCLE,INNER,CART,100.0000,50.0000,10.0000,0.000000,0.000000,1.000000,8.0000", lines);
+            Assert.Contains("FA(L0001)=FEAT/CIRCLE,INNER,CART,100.1000,50.0000,10.0000,0.000000,0.000000,1.000000,8.0200", lines);
+            Assert.Contains("T(L0001_X)=TOL/CORTOL,XAXIS,-0.5000,0.5000", lines);
+            Assert.Contains("TA(L0001_X)=TOL/CORTOL,XAXIS,0.1000,INTOL", lines);
+            Assert.Contains("TA(L0001_D)=TOL/DIAM,0.0200,INTOL", lines);
+            Assert.Contains("F(L0002)=FEAT/CPARLN,OUTER,ROUND,CART,200.0000,50.0000,10.0000,0.000000,0.000000,1.000000,1.000000,0.000000,0.000000,20.0000,8.0000", lines);
+            Assert.Contains("F(L0003)=FEAT/CPARLN,OUTER,FLAT,CART,300.0000,50.0000,10.0000,0.000000,0.000000,1.000000,1.000000,0.000000,0.000000,30.0000,10.0000", lines);
+            Assert.Contains("FA(L0004)=FEAT/PLANE,CART,0.0000,0.0000,0.0200,0.000000,0.000000,1.000000", lines);
+            Assert.Contains("TA(L0005_P)=TOL/PROFP,0.2000,OUTOL", lines);
+            Assert.Contains("FA(L0006)=FEAT/EDGEPT,CART,40.3000,20.0000,30.0000,0.000000,1.000000,0.000000,1.000000,0.000000,0.000000", lines);
+            Assert.Contains("TA(L0006_P)=TOL/PROFP,0.3000,INTOL", lines);
+            Assert.Contains("F(L0007)=FEAT/CYLNDR,OUTER,CART,50.0000,60.0000,70.0000,0.000000,0.000000,1.000000,12.0000", lines);
+            Assert.Contains("FA(L0008)=FEAT/SPHERE,OUTER,CART,1.0000,2.0000,3.0000,25.1000", lines);
+            Assert.Contains("FA(L0009)=FEAT/POINT,CART,25.0000,20.1000,30.0000,0.000000,1.000000,0.000000", lines);
+            // The rectangle was not measured; distances are no DMIS feature here.
+            Assert.DoesNotContain(lines, l => l.StartsWith("FA(L0003)") || l.Contains("L0010"));
             Assert.Equal("ENDFIL", lines.Last());
         }
 
         [Fact]
-        public void NominalOnlyExportHasNoActualsAndUnknownEncodingKeepsTheDefault()
+        public void NominalOnlyExportHasNoActualsAndAnUnknownEncodingStillExports()
         {
             var lines = Export(true, false, "no-such-encoding");
 
-            Assert.Equal("FILNAM/'t.dmo',05.2", lines[0]);
-            Assert.Contains("F(C1)=FEAT/CIRCLE,INNER,CART,10.0000,20.0000,0.0000,0.000000,0.000000,1.000000,8.0000", lines);
-            Assert.Contains("T(C1_D)=TOL/DIAM,-0.1000,0.1000", lines);
+            Assert.Contains("F(L0001)=FEAT/CIRCLE,INNER,CART,100.0000,50.0000,10.0000,0.000000,0.000000,1.000000,8.0000", lines);
+            Assert.Contains("T(L0001_D)=TOL/DIAM,-0.1000,0.1000", lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("FA(") || l.StartsWith("TA("));
         }
     }

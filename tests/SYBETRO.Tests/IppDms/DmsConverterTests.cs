@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using MsclEngine.Host;
@@ -6,6 +8,7 @@ using SYBETRO.PW.CustomProperties;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.PW.PWObjects.Attributes;
 using SYBETRO.Tools.CommonTools;
+using SYBETRO.Tools.LoggingSystem.DLog;
 using SYBETRO.Tools.Math;
 using Xunit;
 
@@ -26,8 +29,14 @@ namespace SYBETRO.Tests.IppDms
         {
             FillHost();
             var before = Describe();
+            var errors = new List<string>();
+            Action<LogLevel, string, string, Exception> onEntry = (level, message, category, ex) => { if (level == LogLevel.Error) errors.Add(message); };
 
+            LogManager.EntryWritten += onEntry;
             new DmsConverter().GetInspection(_dir).SaveToZipFile(Path.Combine(_dir, "plan"));
+            LogManager.EntryWritten -= onEntry;
+            // Features without material thickness or tolerances are normal; FileExportAny fails on errors.
+            Assert.Empty(errors);
             HostWorkspace.Reset();
             new DmsConverter().LoadFile(Path.Combine(_dir, "plan.zip"), new CD3DClass());
 
@@ -65,6 +74,8 @@ namespace SYBETRO.Tests.IppDms
                 "R1 IPE_RectangularHole Tol_Distance Width -0.1/0.1",
                 "SL1 IPE_OblongHole Tol_Distance Length -0.2/0.2",
                 "SL1 IPE_OblongHole Tol_Distance Width -0.1/0.1",
+                "SL2 IPE_Slot Tol_Diameter Diameter -0.1/0.1",
+                "SL2 IPE_Slot Tol_Distance Length -0.2/0.2",
                 "SP1 IPE_Sphere Tol_Diameter Diameter -0.1/0.1",
                 "TP1 IPE_CutPoint Tol_Distance MainAxis -0.5/0.5",
             }, written.OrderBy(s => s));
@@ -154,9 +165,9 @@ namespace SYBETRO.Tests.IppDms
             c.Position.X.Tolerance = new DimensionTolerance(-0.5, 0.5);
             var hole = s.GetOrCreateCircle("C2");
             hole.IsInner = true; Set(hole.Position, 4, 4, 4); Set(hole.Normal, 0, 0, 1); Set(hole.Diameter, 6, 6.05, 0.1);
-            foreach (var r in new PwRectangle[] { s.GetOrCreateSlot("SL1"), s.GetOrCreateRectangle("R1") })
+            foreach (var r in new PwRectangle[] { s.GetOrCreateSlot("SL1"), s.GetOrCreateRectangle("R1"), s.GetOrCreateSlot("SL2") })
             {
-                r.IsInner = true; Set(r.Position, 5, r.Name.Length, 0); Set(r.Normal, 0, 0, 1); Set(r.LengthOrientation, 1, 0, 0);
+                r.IsInner = r.Name != "SL2"; Set(r.Position, 5, r.Name.Length, 0); Set(r.Normal, 0, 0, 1); Set(r.LengthOrientation, 1, 0, 0);
                 Set(r.Length, 30, 30.1, 0.2); Set(r.Width, 10, 10.1, 0.1);
             }
             var pl = s.GetOrCreatePlane("PL1");
