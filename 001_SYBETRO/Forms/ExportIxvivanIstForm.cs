@@ -128,7 +128,7 @@ namespace SYBETRO.Forms
         {
             var table = new TableLayoutPanel
             {
-                Name = "tableLayoutPanelHeader", Dock = DockStyle.Fill, ColumnCount = 4, AutoScroll = true,
+                Name = "tableLayoutPanelHeader", Dock = DockStyle.Top, ColumnCount = 4, AutoSize = true,
                 Padding = new Padding(6)
             };
             for (int c = 0; c < 4; c++)

@@ -130,7 +130,7 @@ namespace SYBETRO.Forms
             grpSimpleServers = new GroupBox
             {
                 Name = "grpSimpleServers", Dock = DockStyle.Fill,
-                Text = "Simple macro servers (mode 0: the text received is the macro, 1: the name of a macro in the path)"
+                Text = "Simple macro servers (mode 0: the text is the macro, 1: the name of a macro)"
             };
             grpSimpleServers.Controls.Add(dataGridViewSimpleServers);
 

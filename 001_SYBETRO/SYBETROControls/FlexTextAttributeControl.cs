@@ -27,6 +27,7 @@ namespace SYBETRO.SYBETROControls
         private readonly ComboBox comboBoxValue;
         private readonly Button buttonRemove;
         private Attribute _selected;
+        private bool _changingItems;
 
         #endregion
 
@@ -122,7 +123,7 @@ namespace SYBETRO.SYBETROControls
         {
             if (attribute != null && !comboBoxAttribute.Items.Contains(attribute))
             {
-                comboBoxAttribute.Items.Add(attribute);
+                ChangeItems(() => comboBoxAttribute.Items.Add(attribute));
             }
         }
 
@@ -133,8 +134,20 @@ namespace SYBETRO.SYBETROControls
         {
             if (attribute != null && attribute != GetDefinition())
             {
-                comboBoxAttribute.Items.Remove(attribute);
+                ChangeItems(() => comboBoxAttribute.Items.Remove(attribute));
             }
+        }
+
+        /// <summary>
+        /// Adding or removing an item moves the selected index; the selection is put back on its
+        /// attribute without counting as the user's choice.
+        /// </summary>
+        private void ChangeItems(Action change)
+        {
+            _changingItems = true;
+            change();
+            comboBoxAttribute.SelectedItem = _selected;
+            _changingItems = false;
         }
 
         /// <summary>
@@ -180,7 +193,7 @@ namespace SYBETRO.SYBETROControls
         private void OnAttributeChanged(object sender, EventArgs e)
         {
             var attribute = GetDefinition();
-            if (attribute == _selected)
+            if (_changingItems || attribute == _selected)
             {
                 return;
             }

@@ -1158,7 +1158,8 @@ namespace SYBETRO
                             }
                         }
                         // The Valvivia export (FTXT_DMIS3D) has set its own header.
-                        DmisCompiler.DmisHeader = dmisForm.DmisHeader;
+                        if (exportType == EExportType.Type.DMIS)
+                            DmisCompiler.DmisHeader = dmisForm.DmisHeader;
                         DmisCompiler.DmisObjectHeader = dmisForm.DmisObjectHeader;
                         dmic.SetEncoding(DmisConfig.Default.LastSelectedDmisEncoding);
                         dmic.SaveToFile(sybetroObj, strExportFile);

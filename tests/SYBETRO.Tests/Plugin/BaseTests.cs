@@ -12,7 +12,7 @@ using Xunit;
 namespace SYBETRO.Tests.Plugin
 {
     /// <summary>
-    /// The plug-in's settings file and the CAD compare, on the fake host installation.
+    /// Start-up, the plug-in's settings file and the CAD compare, on the fake host installation.
     /// </summary>
     [Collection("HostWorkspace")]
     public class BaseTests
