@@ -560,6 +560,17 @@ namespace SYBETRO
             }
         }
 
+        /// <summary>
+        /// Stops the remote macro servers InitRemoteMacro started.
+        /// </summary>
+        public static void StopRemoteMacro()
+        {
+            _simpleMacroServers.ForEach(s => s.Stop());
+            _macroServers.ForEach(s => s.Stop());
+            _simpleMacroServers.Clear();
+            _macroServers.Clear();
+        }
+
         public static void InitIppDmeServer()
         {
             try

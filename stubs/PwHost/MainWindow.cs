@@ -107,7 +107,7 @@ namespace PwHost
                 {
                     continue; // not a .NET assembly
                 }
-                foreach (var type in types.Where(t => t.IsClass && !t.IsAbstract && typeof(IPlugin).IsAssignableFrom(t)))
+                foreach (var type in types.Where(IsPlugin))
                 {
                     Console.WriteLine("Loading plug-in " + type.FullName);
                     try
@@ -123,6 +123,18 @@ namespace PwHost
                         Fail("plug-in " + type.FullName + ": " + ex);
                     }
                 }
+            }
+        }
+
+        private static bool IsPlugin(Type type)
+        {
+            try
+            {
+                return type.IsClass && !type.IsAbstract && typeof(IPlugin).IsAssignableFrom(type);
+            }
+            catch (TypeLoadException)
+            {
+                return false; // a type whose base cannot load here, e.g. a WPF one under Mono
             }
         }
 

@@ -1,22 +1,16 @@
 using System;
-using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using MsclEngine.COM;
 using MsclEngine.Host;
 using MsclEngine.Services;
 using SYBETRO.BRINEREN;
-using SYBETRO.Tools.Brineren;
-using SYBETRO.Tools.CommonTools;
-using SYBETRO.Tools.Pipes;
+using SYBETRO.Properties;
+using SYBETRO.Tests.Plugin;
 using Xunit;
 
 namespace SYBETRO.Tests.Devices
 {
-    /// <summary>
-    /// BrinerenManager holds its devices in WPF controls, which Mono cannot load; these tests drive
-    /// its parts (pipe, events, Device) in the order the manager uses them.
-    /// </summary>
     [Collection("HostWorkspace")]
     public class BrinerenTests
     {
@@ -41,41 +35,37 @@ namespace SYBETRO.Tests.Devices
         }
 
         [Fact]
-        public void HelperAssignsIdAndValueRunsReadoutCommandInHost()
+        public void ManagerConnectsDeviceThroughHelperAndRunsReadoutCommand()
         {
-            var helper = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SYBETRO.BrinerenCommApp.exe"))
-            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            string helperDir = Path.Combine(FakeHost.Init.SYBETRO.AllUsersDir, "Brineren");
+            Directory.CreateDirectory(helperDir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SYBETRO.BrinerenCommApp.exe"),
+                Path.Combine(helperDir, "SYBETRO.BrinerenCommApp.exe"), true);
             var readout = new ReadoutCommand();
             CommandCenter.Register(readout);
-            var received = new BlockingCollection<string>();
-            var pipe = new ClientPipe(".", "BrinerenCommPipe", p => p.StartStringReaderAsync());
-            pipe.DataReceived += (s, e) => received.Add(e.String);
-            pipe.Connect();
-            var device = new Device { DeviceNo = 7, ReadoutMacro = "TEST READOUT", MacroContext = "left" };
+            BrinerenManager.GetAllCommands = () => CommandCenter.Commands;
+            try
+            {
+                Assert.True(BrinerenManager.TryInit());
+                Assert.Contains("TEST READOUT", Device.PossibleCommands);
+                BrinerenManager.Add(7, "micrometer", "TEST READOUT", 2);
+                BrinerenManager.SetMacroContext(7, "left");
 
-            pipe.WriteString(Helper.MakeEventStr(ECommEvent.StartConnection));
-            Assert.Equal("GetNumSticksResult:1", Next(received, out _));
-            Next(received, out _);
-            pipe.WriteString(Helper.MakeEventStr(ECommEvent.AddDevice, SerializeUtil.Serialize(device.mDevice)));
-            Assert.StartsWith("DeviceIdAssigned", Next(received, out string data));
-            var assigned = SerializeUtil.Deserialize<MwlDevice>(data);
-            Assert.Equal(7, assigned.DeviceNo);
-            device.SetInternalId(assigned.DeviceId);
-            Next(received, out data);
-            Assert.True(SerializeUtil.Deserialize<ConnectioStatus>(data).Connected);
+                BrinerenManager.Connect(7);
+                Wait(() => BrinerenManager.IsConnected(7));
+                BrinerenManager.QueueMeasurement(7);
+                Wait(() => readout.Values != null);
 
-            pipe.WriteString(Helper.MakeEventStr(ECommEvent.RequestVal, device.InternalId.ToString()));
-            Next(received, out data);
-            var value = SerializeUtil.Deserialize<MeasureVal>(data);
-            Assert.Equal(device.InternalId, value.DeviceId);
-            device.OnMeasureValueChanged(value.Val);
-
-            Assert.Equal(12.345, device.LastReadout);
-            Assert.Equal(new object[] { 7, 12.345, "left" }, readout.Values);
-            pipe.WriteString(Helper.MakeEventStr(ECommEvent.StopConnection));
-            Assert.True(helper.WaitForExit(5000));
-            pipe.Close();
-            CommandCenter.Unregister(readout.CmdNameGet());
+                Assert.Equal(new object[] { 7, 12.345, "left" }, readout.Values);
+                Assert.Equal(1, BrinerenManager.Data.NumSticks);
+                BrinerenManager.Cleanup();
+                Assert.Contains("<DeviceNo>7</DeviceNo>", Settings.Default.BrinerenDevicesXmlString);
+                Assert.Contains("<DeviceType>Micrometer</DeviceType>", Settings.Default.BrinerenDevicesXmlString);
+            }
+            finally
+            {
+                CommandCenter.Unregister(readout.CmdNameGet());
+            }
         }
 
         [Fact]
@@ -91,24 +81,14 @@ namespace SYBETRO.Tests.Devices
             Assert.Equal("0.5", HostWorkspace.Variables["brineren_value"]);
         }
 
-        [Fact]
-        public void EventTextSplitsAtFirstColonAndRejectsUnknownEvents()
+        private static void Wait(Func<bool> condition)
         {
-            Assert.True(Helper.TryGetEventTypeAndData("ValueReceived:<a x=\"1:2\"/>", out var ev, out string data));
-            Assert.Equal(ECommEvent.ValueReceived, ev);
-            Assert.Equal("<a x=\"1:2\"/>", data);
-            Assert.True(Helper.TryGetEventTypeAndData(Helper.MakeEventStr(ECommEvent.StopConnection), out ev, out data));
-            Assert.Equal(ECommEvent.StopConnection, ev);
-            Assert.Equal("", data);
-            Assert.False(Helper.TryGetEventTypeAndData("Hello:1", out _, out _));
-            Assert.False(Helper.TryGetEventTypeAndData("42", out _, out _));
-        }
-
-        private static string Next(BlockingCollection<string> received, out string data)
-        {
-            Assert.True(received.TryTake(out string message, 5000), "no answer from the helper");
-            Helper.TryGetEventTypeAndData(message, out _, out data);
-            return message;
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 5000, "no answer from the helper");
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

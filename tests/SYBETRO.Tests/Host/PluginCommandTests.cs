@@ -1,0 +1,49 @@
+using System.IO;
+using MsclEngine;
+using MsclEngine.Host;
+using SYBETRO.Macros.Commands;
+using SYBETRO.Tests.Plugin;
+using Xunit;
+
+namespace SYBETRO.Tests.Host
+{
+    /// <summary>
+    /// The plug-in's commands run by the stand-in host from a macro.
+    /// </summary>
+    [Collection("HostWorkspace")]
+    public class PluginCommandTests
+    {
+        private readonly string _dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+        private string Write(string name, string text)
+        {
+            string file = Path.Combine(_dir, name);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        [Fact]
+        public void MacroImportsAGomCsvAndExportsItAgain()
+        {
+            HostWorkspace.Reset();
+            Assert.NotNull(FakeHost.Init);
+            SYBETROCommands.Register();
+            string gom = Write("plan.csv", "\"Type\",\"Name\",\"nom-coord-x\"\n" +
+                "\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,0,0,1,,,,,,8.02,-0.5,-0.5,-0.5,,,,,,,0.5,0.5,0.5,,,,,,,\"Nein\"\n");
+            string output = Path.Combine(_dir, "out.csv");
+            string macro = Write("run.pwmacro", $"SYBETRO IMPORT ( \"{gom}\", \"\" )\nSYBETRO EXPORT ( \"{output}\", $1, 0 )\n");
+
+            Assert.True(Command.MacroExecExt(macro, new[] { "GOM" }).Execute());
+            Assert.Contains(File.ReadAllLines(output), l => l.StartsWith("\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,"));
+            Assert.False(Command.MacroExecExt(macro, new[] { "NO-SUCH-TYPE" }).Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
+        }
+
+        [Fact]
+        public void CsvKindIsToldByItsHeader()
+        {
+            Assert.Equal(EImportType.Type.IXVIVAN_CSV, SYBETROCommands.GetCsvType(Write("a.csv", "IPE.Name;IPE.TYPE;IPE.Origin.X\n")));
+            Assert.Equal(EImportType.Type.GOM, SYBETROCommands.GetCsvType(Write("b.csv", "Vector Names,Name\n")));
+            Assert.Equal(EImportType.Type.CSV, SYBETROCommands.GetCsvType(Write("c.csv", "MAP: M1\n")));
+        }
+    }
+}
