@@ -99,7 +99,6 @@ namespace IppDmsServer
 
         private void Answer(HttpListenerContext ctx)
         {
-            File.AppendAllText("/tmp/dms-trace.log", "CONN " + ctx.Request.HttpMethod + " " + ctx.Request.Url + " auth=" + ctx.Request.Headers["Authorization"] + "\n");
             var id = ctx.User?.Identity as HttpListenerBasicIdentity;
             if (_appId != null && (id?.Name != _appId || id.Password != _appKey))
             {
@@ -111,8 +110,7 @@ namespace IppDmsServer
             XElement body;
             try
             {
-                var reqDoc = XDocument.Load(ctx.Request.InputStream); File.AppendAllText("/tmp/dms-trace.log", "REQ " + ctx.Request.Url + " " + ctx.Request.Headers["SOAPAction"] + "\n" + reqDoc + "\n");
-                var op = reqDoc.Root.Element(Soap + "Body").Elements().First();
+                var op = XDocument.Load(ctx.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
                 body = new XElement(op.Name.Namespace + (op.Name.LocalName + "Response"), Dispatch(op, ctx));
             }
             catch (Exception ex)
@@ -122,8 +120,10 @@ namespace IppDmsServer
             }
 
             ctx.Response.ContentType = "text/xml; charset=utf-8";
+            // No prefix for the I++ namespace: its elements declare it as default, which their
+            // unprefixed xsi:type values (IPE_Circle, ...) are resolved against.
             new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
-                new XAttribute(XNamespace.Xmlns + "ipp", Ipp), new XElement(Soap + "Body", body))).Save(ctx.Response.OutputStream);
+                new XElement(Soap + "Body", body))).Save(ctx.Response.OutputStream);
         }
 
         #endregion

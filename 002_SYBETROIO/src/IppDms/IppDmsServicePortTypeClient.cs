@@ -60,7 +60,7 @@ namespace SYBETRO.IO.IppDms
 
 		public Task<loadProductStructuresResponse> loadProductStructuresAsync(loadProductStructuresRequest request)
 		{
-			return base.Channel.loadProductStructuresAsync(request);
+			return Task.Run(() => base.Channel.loadProductStructures(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
 		}
 
 		[EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
@@ -355,7 +355,7 @@ namespace SYBETRO.IO.IppDms
 
 		public Task<loadInspectionTasksResponse> loadInspectionTasksAsync(loadInspectionTasksRequest request)
 		{
-			return base.Channel.loadInspectionTasksAsync(request);
+			return Task.Run(() => base.Channel.loadInspectionTasks(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
 		}
 
 		[EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
@@ -379,7 +379,7 @@ namespace SYBETRO.IO.IppDms
 
 		public Task<loadInspectionPlanResponse> loadInspectionPlanAsync(loadInspectionPlanRequest request)
 		{
-			return base.Channel.loadInspectionPlanAsync(request);
+			return Task.Run(() => base.Channel.loadInspectionPlan(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
 		}
 
 		[EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
@@ -537,7 +537,7 @@ namespace SYBETRO.IO.IppDms
 
 		public Task<readAllPScontextsResponse> readAllPScontextsAsync(readAllPScontextsRequest request)
 		{
-			return base.Channel.readAllPScontextsAsync(request);
+			return Task.Run(() => base.Channel.readAllPScontexts(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
 		}
 
 		[EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
@@ -668,7 +668,7 @@ namespace SYBETRO.IO.IppDms
 		[EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
 		Task<setLoginUserResponse> IppDmsServicePortType.setLoginUserAsync(setLoginUserRequest request)
 		{
-			return base.Channel.setLoginUserAsync(request);
+			return Task.Run(() => base.Channel.setLoginUser(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
 		}
 
 		public Task<setLoginUserResponse> setLoginUserAsync(string userName)
@@ -758,7 +758,7 @@ namespace SYBETRO.IO.IppDms
 
 		public Task<searchInspectionPlansResponse> searchInspectionPlansAsync(searchInspectionPlansRequest request)
 		{
-			return base.Channel.searchInspectionPlansAsync(request);
+			return Task.Run(() => base.Channel.searchInspectionPlans(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
 		}
 
 		[EditorBrowsableAttribute(EditorBrowsableState.Advanced)]

@@ -43,7 +43,7 @@ namespace SYBETRO.IO.IppDmsExt {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.Threading.Tasks.Task<getLocationsResponse> WebServiceExtensionsImpl.getLocationsAsync(getLocationsRequest request) {
-            return base.Channel.getLocationsAsync(request);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.getLocations(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
         }
         
         public System.Threading.Tasks.Task<getLocationsResponse> getLocationsAsync(string arg0) {
@@ -424,7 +424,7 @@ namespace SYBETRO.IO.IppDmsExt {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.Threading.Tasks.Task<searchProjectDatabasesResponse> WebServiceExtensionsImpl.searchProjectDatabasesAsync(searchProjectDatabasesRequest request) {
-            return base.Channel.searchProjectDatabasesAsync(request);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.searchProjectDatabases(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
         }
         
         public System.Threading.Tasks.Task<searchProjectDatabasesResponse> searchProjectDatabasesAsync(string arg0) {
@@ -746,7 +746,7 @@ namespace SYBETRO.IO.IppDmsExt {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.Threading.Tasks.Task<getProductionStatesResponse> WebServiceExtensionsImpl.getProductionStatesAsync(getProductionStatesRequest request) {
-            return base.Channel.getProductionStatesAsync(request);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.getProductionStates(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
         }
         
         public System.Threading.Tasks.Task<getProductionStatesResponse> getProductionStatesAsync(string arg0) {
@@ -1064,7 +1064,7 @@ namespace SYBETRO.IO.IppDmsExt {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.Threading.Tasks.Task<loadInspectionResponse> WebServiceExtensionsImpl.loadInspectionAsync(loadInspectionRequest request) {
-            return base.Channel.loadInspectionAsync(request);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.loadInspection(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
         }
         
         public System.Threading.Tasks.Task<loadInspectionResponse> loadInspectionAsync(ippInspectionFilter arg0, Sender arg1, Extension arg2) {
@@ -1111,7 +1111,7 @@ namespace SYBETRO.IO.IppDmsExt {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         System.Threading.Tasks.Task<setLoginUserResponse> WebServiceExtensionsImpl.setLoginUserAsync(setLoginUserRequest request) {
-            return base.Channel.setLoginUserAsync(request);
+            return System.Threading.Tasks.Task.Run(() => base.Channel.setLoginUser(request)); // Mono's WCF has no Task operations: the sync one runs on the pool
         }
         
         public System.Threading.Tasks.Task<setLoginUserResponse> setLoginUserAsync(string arg0) {

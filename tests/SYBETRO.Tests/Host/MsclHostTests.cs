@@ -47,14 +47,14 @@ namespace SYBETRO.Tests.Host
         {
             HostWorkspace.Reset();
             var feature = new HostFeature { Type = "Circle", Name = "C1" };
-            feature.CustomProperties["Diameter:K2080"] = "0";
+            feature.CustomProperties["Diameter:HostTestK"] = "0";
             HostWorkspace.Features.Add(feature);
 
-            Assert.False(Command.MeasureControlCustom_PropertyGet("Diameter", "K2080", out var value, "C1").Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
-            Assert.True(Command.MeasureControlCustom_PropertyAdd(new List<string> { "K2080" }).Execute());
-            Assert.True(Command.MeasureControlCustom_PropertyGet("Diameter", "K2080", out value, "C1").Execute());
+            Assert.False(Command.MeasureControlCustom_PropertyGet("Diameter", "HostTestK", out var value, "C1").Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
+            Assert.True(Command.MeasureControlCustom_PropertyAdd(new List<string> { "HostTestK" }).Execute());
+            Assert.True(Command.MeasureControlCustom_PropertyGet("Diameter", "HostTestK", out value, "C1").Execute());
             Assert.Equal("0", value.Value);
-            Assert.False(Command.MeasureControlCustom_PropertyGet("Diameter", "K2080", out value, "C2").Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
+            Assert.False(Command.MeasureControlCustom_PropertyGet("Diameter", "HostTestK", out value, "C2").Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
         }
 
         [Fact]

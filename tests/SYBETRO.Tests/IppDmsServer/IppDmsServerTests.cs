@@ -58,8 +58,8 @@ namespace SYBETRO.Tests.IppDmsServer
                 zip.Save(Path.Combine(allUsers, "IppConfig.dat"));
             }
 
-            // IppUserData.UserData does not compile under Mono (it may open the WPF dialog
-            // UserLogin), so the file is read as it reads it and its one configuration handed on.
+            // Mono cannot compile IppUserData.UserData (it may open the WPF dialog UserLogin), so
+            // the file is read as it reads it and its one configuration handed to IppConnection.
             typeof(IppUserData).GetMethod("LoadUserConfig", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             var configs = (List<IppUserData>)typeof(IppUserData).GetField("_userDatas", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             typeof(IppConnection).GetField("_user", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, configs.Single());
