@@ -125,30 +125,29 @@ namespace SYBETRO.Macros.Commands
                 var storage = new CD3DClass();
                 switch (importType)
                 {
-                    case EImportType.Type.CSV:
-                        new EvlelixCsvParser(storage, SYBETROConfig.Default.Measurement.InspectionMode).LoadFiles(list);
-                        break;
                     case EImportType.Type.GOM:
                         new GomParser(storage, list);
-                        break;
-                    case EImportType.Type.IXVIVAN_CSV:
-                        new IxvivanCsvParser(storage).LoadFiles(list);
-                        break;
-                    case EImportType.Type.IXVIVAN_SOL:
-                        new IxvivanSolParser(storage).LoadFiles(list);
-                        break;
-                    case EImportType.Type.INS:
-                        new VwInsParser(storage).LoadFiles(list);
-                        break;
-                    case EImportType.Type.Xml:
-                        new MdmXmlParser(storage).LoadFiles(list);
                         break;
                     case EImportType.Type.IppZip:
                         list.ForEach(f => new DmsConverter().LoadFile(f, storage));
                         break;
                     default:
-                        Log.Error("Cannot import " + files + " as " + importType);
-                        return false;
+                        Parser parser = importType switch
+                        {
+                            EImportType.Type.CSV => new EvlelixCsvParser(storage, SYBETROConfig.Default.Measurement.InspectionMode),
+                            EImportType.Type.IXVIVAN_CSV => new IxvivanCsvParser(storage),
+                            EImportType.Type.IXVIVAN_SOL => new IxvivanSolParser(storage),
+                            EImportType.Type.INS => new VwInsParser(storage),
+                            EImportType.Type.Xml => new MdmXmlParser(storage),
+                            _ => null,
+                        };
+                        if (parser == null)
+                        {
+                            Log.Error("Cannot import " + files + " as " + importType);
+                            return false;
+                        }
+                        parser.LoadFiles(list);
+                        break;
                 }
                 return !transaction.ErrorsOccurred;
             }

@@ -35,8 +35,8 @@ namespace MsclEngine.Host
     /// <see cref="CommandCenter"/> (the commands plug-ins registered).
     /// </para>
     /// <para>
-    /// Any other name, unless its first word is that of a plug-in command, is an option of the
-    /// host's configuration: <c>NAME ( values )</c> sets it, <c>NAME GET ( inputs, variables )</c>
+    /// A name found in neither, unless its first word is that of a plug-in command, is an option
+    /// of the host's configuration: <c>NAME ( values )</c> sets it, <c>NAME GET ( inputs, variables )</c>
     /// reads the values of the last setting that holds the inputs (a list value is kept as "a,b").
     /// </para>
     /// </summary>
@@ -159,8 +159,10 @@ namespace MsclEngine.Host
                     var call = new Call(name, args);
                     if (HostCommands.TryGetValue(name, out var hostCommand))
                         hostCommand(call, options);
+                    else if (CommandCenter.Find(name) is CComCmd pluginCommand)
+                        RunPluginCommand(pluginCommand, call);
                     else
-                        RunPluginCommand(call);
+                        RunOption(call);
                 }
                 catch (Exception ex) when (source != null)
                 {
@@ -169,14 +171,8 @@ namespace MsclEngine.Host
             }
         }
 
-        private static void RunPluginCommand(Call call)
+        private static void RunPluginCommand(CComCmd cmd, Call call)
         {
-            var cmd = CommandCenter.Find(call.Name);
-            if (cmd == null)
-            {
-                RunOption(call);
-                return;
-            }
             var parameters = cmd.CommandInfo.GetParamsInfo();
             call.Count(parameters.Length);
             var values = new object[parameters.Length];
