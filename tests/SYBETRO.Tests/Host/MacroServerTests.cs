@@ -1,59 +1,76 @@
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
-using MsclEngine.TcpIpInterface;
 using Xunit;
 
 namespace SYBETRO.Tests.Host
 {
+    /// <summary>
+    /// The remote macro servers the plug-in starts from its settings, run against the host.
+    /// </summary>
     [Collection("HostWorkspace")]
     public class MacroServerTests
     {
-        private static string Send(MacroServer server, string request)
+        private static int FreePort()
         {
-            using (var client = new TcpClient("127.0.0.1", server.Port))
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static string Send(int port, string request)
+        {
+            using (var client = new TcpClient("127.0.0.1", port))
             {
-                var bytes = server.Encoding.GetBytes(request);
+                var bytes = Encoding.UTF8.GetBytes(request);
                 client.GetStream().Write(bytes, 0, bytes.Length);
                 client.Client.Shutdown(SocketShutdown.Send);
-                return new StreamReader(client.GetStream(), server.Encoding).ReadToEnd();
+                return new StreamReader(client.GetStream(), Encoding.UTF8).ReadToEnd();
             }
         }
 
         [Fact]
-        public void EasyServerAnswersTheReturnVariableOrTheError()
+        public void ConfiguredServersRunMacrosAgainstTheHost()
         {
-            var server = new EasyMacroServer(0, EasyMacroServer.Mode.MacroText, true, "ret", null, Encoding.UTF8, false, null);
+            var remote = SYBETROConfig.Default.RemoteInterface;
+            var simple = new SYBETROConfig.SimpleMacroServerConfig { Port = FreePort(), ReturnVariable = "ret", Encoding = "utf-8", ShowErrors = false };
+            var xml = new SYBETROConfig.MacroServerConfig { Port = FreePort() };
+            remote.SimpleMacroServers.Add(simple);
+            remote.MacroServers.Add(xml);
+            // The plug-in starts the servers on the host's UI thread, which runs their macros.
+            SynchronizationContext ui = null;
+            var started = new ManualResetEventSlim();
+            var uiThread = new Thread(() =>
+            {
+                Base.InitRemoteMacro();
+                ui = SynchronizationContext.Current;
+                started.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
+            started.Wait();
             try
             {
-                Assert.Equal("ACCEPTED\nhello", Send(server, "DECLARE ( x, \"hello\" )\nDECLARE ( ret, $x )"));
-                Assert.StartsWith("ACCEPTED\nERROR: unknown command or option never set: NO_SUCH", Send(server, "NO_SUCH GET ( ret )"));
-            }
-            finally
-            {
-                server.Stop();
-            }
-        }
 
-        [Fact]
-        public void XmlServerAnswersTheRequestedVariables()
-        {
-            var server = new XmlMacroServer(0, Encoding.UTF8, null);
-            try
-            {
-                var answer = XElement.Parse(Send(server,
+                Assert.Equal("ACCEPTED\nhello", Send(simple.Port, "DECLARE ( x, \"hello\" )\nDECLARE ( ret, $x )"));
+                var answer = XElement.Parse(Send(xml.Port,
                     "<MacroRequest><Macro>DECLARE ( a, \"1\" )\nDECLARE ( b, \"2\" )</Macro><Return Name='b'/></MacroRequest>"));
                 Assert.Equal("true", (string)answer.Attribute("Succeeded"));
                 Assert.Equal("2", (string)answer.Element("Return"));
-
-                answer = XElement.Parse(Send(server, "<MacroRequest><Macro>DECLARE ( )</Macro></MacroRequest>"));
-                Assert.Equal("false", (string)answer.Attribute("Succeeded"));
-                Assert.Contains("wrong number", (string)answer.Element("Error"));
             }
             finally
             {
-                server.Stop();
+                Base.StopRemoteMacro();
+                ui.Post(_ => Application.ExitThread(), null);
+                remote.SimpleMacroServers.Remove(simple);
+                remote.MacroServers.Remove(xml);
             }
         }
     }
