@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -24,15 +25,28 @@ namespace SYBETRO.Tests.Host
             return port;
         }
 
+        /// <summary>
+        /// Sends the request and waits for the answer while this thread, the one that started
+        /// the servers as the host's UI thread does, runs the macros they post to it.
+        /// </summary>
         private static string Send(int port, string request)
         {
-            using (var client = new TcpClient("127.0.0.1", port))
+            var answer = Task.Run(() =>
             {
-                var bytes = Encoding.UTF8.GetBytes(request);
-                client.GetStream().Write(bytes, 0, bytes.Length);
-                client.Client.Shutdown(SocketShutdown.Send);
-                return new StreamReader(client.GetStream(), Encoding.UTF8).ReadToEnd();
+                using (var client = new TcpClient("127.0.0.1", port))
+                {
+                    var bytes = Encoding.UTF8.GetBytes(request);
+                    client.GetStream().Write(bytes, 0, bytes.Length);
+                    client.Client.Shutdown(SocketShutdown.Send);
+                    return new StreamReader(client.GetStream(), Encoding.UTF8).ReadToEnd();
+                }
+            });
+            for (int i = 0; i < 1000 && !answer.IsCompleted; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
             }
+            return answer.Result;
         }
 
         [Fact]
@@ -43,22 +57,9 @@ namespace SYBETRO.Tests.Host
             var xml = new SYBETROConfig.MacroServerConfig { Port = FreePort() };
             remote.SimpleMacroServers.Add(simple);
             remote.MacroServers.Add(xml);
-            // The plug-in starts the servers on the host's UI thread, which runs their macros.
-            SynchronizationContext ui = null;
-            var started = new ManualResetEventSlim();
-            var uiThread = new Thread(() =>
-            {
-                Base.InitRemoteMacro();
-                ui = SynchronizationContext.Current;
-                started.Set();
-                Application.Run();
-            }) { IsBackground = true };
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.Start();
-            started.Wait();
             try
             {
-
+                Base.InitRemoteMacro();
                 Assert.Equal("ACCEPTED\nhello", Send(simple.Port, "DECLARE ( x, \"hello\" )\nDECLARE ( ret, $x )"));
                 var answer = XElement.Parse(Send(xml.Port,
                     "<MacroRequest><Macro>DECLARE ( a, \"1\" )\nDECLARE ( b, \"2\" )</Macro><Return Name='b'/></MacroRequest>"));
@@ -68,7 +69,6 @@ namespace SYBETRO.Tests.Host
             finally
             {
                 Base.StopRemoteMacro();
-                ui.Post(_ => Application.ExitThread(), null);
                 remote.SimpleMacroServers.Remove(simple);
                 remote.MacroServers.Remove(xml);
             }
