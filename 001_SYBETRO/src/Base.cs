@@ -21,6 +21,7 @@ using SYBETRO.IO.DMIS;
 using SYBETRO.IO.FlexText;
 using SYBETRO.IO.Parsers.CSV;
 using SYBETRO.IO.PiWeb;
+using SYBETRO.Macros.Commands;
 using SYBETRO.Properties;
 using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem;
@@ -49,7 +50,7 @@ namespace SYBETRO
     /// <summary>
     /// Centralized Class for the Basevalues like Paths etc.
     /// </summary>
-    public class Base
+    public partial class Base
     {
         #region constant / static members
 
@@ -558,17 +559,6 @@ namespace SYBETRO
             {
                 Log.Error("ERROR: Loading RemoteMacros:" + e.Message, e);
             }
-        }
-
-        /// <summary>
-        /// Stops the remote macro servers InitRemoteMacro started.
-        /// </summary>
-        public static void StopRemoteMacro()
-        {
-            _simpleMacroServers.ForEach(s => s.Stop());
-            _macroServers.ForEach(s => s.Stop());
-            _simpleMacroServers.Clear();
-            _macroServers.Clear();
         }
 
         public static void InitIppDmeServer()

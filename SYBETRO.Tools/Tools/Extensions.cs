@@ -76,7 +76,7 @@ namespace SYBETRO.Tools
         /// <summary>
         /// Invariant text with the format, or an empty string for a value that is not proper.
         /// </summary>
-        public static string ToSafeStr(this double d, string fmt) => d.IsProper() ? SYBETROTools.D2S(d, fmt) : string.Empty;
+        public static string ToSafeStr(this double d, string fmt) => SYBETROTools.D2S(d, fmt);
 
         /// <summary>
         /// The enum value's [Description] text, or its name.

@@ -15,61 +15,58 @@ using SYBETRO.Tools.LoggingSystem.DLog;
 namespace SYBETRO.Tools
 {
     /// <summary>
-    /// A value stored as a child element named after the member; the text is its description.
+    /// Marks a member as a setting; the description is written as a comment before its element.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class SYBETROConfigValueNodeAttribute : Attribute
+    public abstract class SYBETROConfigAttributeBase : Attribute
     {
-        public SYBETROConfigValueNodeAttribute(string description, object defaultValue = null)
+        protected SYBETROConfigAttributeBase(string description)
         {
             Description = description;
-            DefaultValue = defaultValue;
         }
 
         public string Description { get; }
-        public object DefaultValue { get; }
+    }
+
+    /// <summary>
+    /// A value stored as a child element named after the member.
+    /// </summary>
+    public class SYBETROConfigValueNodeAttribute : SYBETROConfigAttributeBase
+    {
+        /// <param name="defaultValue">not read: the member's initialiser is its default</param>
+        public SYBETROConfigValueNodeAttribute(string description, object defaultValue = null) : base(description)
+        {
+        }
     }
 
     /// <summary>
     /// A value stored as an XML attribute named after the member.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class SYBETROConfigValueAttributeAttribute : Attribute
+    public class SYBETROConfigValueAttributeAttribute : SYBETROConfigAttributeBase
     {
-        public SYBETROConfigValueAttributeAttribute(string description)
+        public SYBETROConfigValueAttributeAttribute(string description) : base(description)
         {
-            Description = description;
         }
-
-        public string Description { get; }
     }
 
     /// <summary>
     /// A nested configuration, stored as a child element and loaded into the existing instance.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class SYBETROConfigSubNodeAttribute : Attribute
+    public class SYBETROConfigSubNodeAttribute : SYBETROConfigAttributeBase
     {
-        public SYBETROConfigSubNodeAttribute(string description)
+        public SYBETROConfigSubNodeAttribute(string description) : base(description)
         {
-            Description = description;
         }
-
-        public string Description { get; }
     }
 
     /// <summary>
     /// A list of nested configurations, stored as a child element holding one element per item.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class SYBETROConfigListOfSYBETROConfigAttribute : Attribute
+    public class SYBETROConfigListOfSYBETROConfigAttribute : SYBETROConfigAttributeBase
     {
-        public SYBETROConfigListOfSYBETROConfigAttribute(string description)
+        public SYBETROConfigListOfSYBETROConfigAttribute(string description) : base(description)
         {
-            Description = description;
         }
-
-        public string Description { get; }
     }
 
     /// <summary>
@@ -123,7 +120,7 @@ namespace SYBETRO.Tools
         {
             return t.GetMembers(BindingFlags.Public | BindingFlags.Instance)
                 .Where(m => (m is PropertyInfo p && p.GetIndexParameters().Length == 0 || m is FieldInfo) &&
-                            m.GetCustomAttributes().Any(a => a.GetType().Name.StartsWith("SYBETROConfig")))
+                            m.IsDefined(typeof(SYBETROConfigAttributeBase)))
                 .OrderBy(m => m.MetadataToken).ToArray();
         }
 
@@ -144,11 +141,7 @@ namespace SYBETRO.Tools
             return true;
         }
 
-        private static string Description(MemberInfo m)
-        {
-            var a = m.GetCustomAttributes().FirstOrDefault(x => x.GetType().Name.StartsWith("SYBETROConfig"));
-            return a?.GetType().GetProperty("Description")?.GetValue(a) as string;
-        }
+        private static string Description(MemberInfo m) => m.GetCustomAttributes<SYBETROConfigAttributeBase>().First().Description;
 
         private static string ToText(object value)
         {

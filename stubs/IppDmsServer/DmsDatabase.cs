@@ -1,3 +1,4 @@
+// Stand-in of the I++ DMS server (see Program.cs): its database of XML files.
 using System;
 using System.Collections.Generic;
 using System.IO;

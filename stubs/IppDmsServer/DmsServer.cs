@@ -1,3 +1,4 @@
+// Stand-in of the I++ DMS server (see Program.cs): the SOAP endpoint over HTTPS.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -6,7 +6,7 @@
 // Without app id and key any Basic credentials are accepted. The server certificate (self-signed
 // for 127.0.0.1, made with openssl on first start) is the one Mono's HttpListener takes for the
 // port: <ApplicationData>/.mono/httplistener/<port>.cer; a client trusts it by adding that file
-// to its trusted roots (Mono: certmgr -add -c Trust <file>).
+// to its trusted roots (Mono: cert-sync --user <file>).
 using System;
 
 namespace IppDmsServer

@@ -73,18 +73,6 @@ namespace MsclEngine
             return cmd;
         }
 
-        /// <summary>PROJECT CUSTOM_PROPERTY GET ( "name", out ); fails if the project has no such property</summary>
-        public static Command ProjectCustom_PropertyGet(string property, out MString value)
-        {
-            var cmd = new Command();
-            cmd.AddLine("PROJECT CUSTOM_PROPERTY GET" + Args(property, new MsclWord(cmd.AddOutput(value = new MString()))));
-            return cmd;
-        }
-
-        /// <summary>PROJECT CUSTOM_PROPERTY SET ( "name", "value" )</summary>
-        public static Command ProjectCustom_PropertySet(string property, string value) =>
-            new Command("PROJECT CUSTOM_PROPERTY SET" + Args(property, value ?? ""));
-
         #endregion
 
         #region windows and tree view

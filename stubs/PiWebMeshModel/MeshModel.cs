@@ -1,7 +1,6 @@
 // Stand-in for the PiWeb mesh-model library (NuGet Zeiss.IMT.PiWeb.MeshModel, not served here):
 // just the members SYBETRO.IO calls. A mesh model is written as one plain XML file holding the
 // model's name, its meshes (name, colour) and its colour scale; no geometry.
-using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -100,13 +99,12 @@ namespace Zeiss.IMT.PiWeb.MeshModel
         }
 
         public string Name { get; }
-        public Guid Guid { get; } = Guid.NewGuid();
         public IReadOnlyList<Mesh> Meshes { get; }
         public ColorScale ColorScale { get; }
 
         public void Save(Stream stream)
         {
-            new XElement("MeshModel", new XAttribute("Name", Name), new XAttribute("Guid", Guid),
+            new XElement("MeshModel", new XAttribute("Name", Name),
                 Meshes.Select(m => new XElement("Mesh", new XAttribute("Index", m.Index),
                     new XAttribute("Name", m.Name), new XAttribute("Color", m.Color))),
                 ColorScale?.ToXml()).Save(stream);

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using static SYBETRO.Base;
 using SYBETRO.Properties;
 using SYBETRO.Tools;
 using SYBETRO.Tools.Controls;
@@ -63,8 +64,8 @@ namespace SYBETRO.Forms
             grpCompareOptions.Visible = !SYBETRO.PW.CPolyWorksBase.RalsaroPlugin;
 
             // Shown only for 19.4 and later: 19.3 hides it, while 19.4 and 20.0 show it.
-            buttonSetSYBETROToolbar.Visible = Base.Init.PolyWorks.Version.Major > 19 ||
-                                          (Base.Init.PolyWorks.Version.Major == 19 && Base.Init.PolyWorks.Version.Minor >= 4);
+            buttonSetSYBETROToolbar.Visible = Init.PolyWorks.Version.Major > 19 ||
+                                          (Init.PolyWorks.Version.Major == 19 && Init.PolyWorks.Version.Minor >= 4);
         }
 
         public void SaveSettings()
@@ -185,7 +186,7 @@ namespace SYBETRO.Forms
         private void buttonSetSYBETROToolbar_Click(object sender, EventArgs e)
         {
             // Does nothing when no standard toolbar is available.
-            Base.ToolbarLibrary.StandardToolbar?.Import();
+            ToolbarLibrary.StandardToolbar?.Import();
         }
 
         #region Designer

@@ -40,17 +40,12 @@ namespace SYBETRO.IO.DMIS
         }
 
         /// <summary>
-        /// Sets the file encoding by name, e.g. "UTF8", "ASCII", "Unicode" or "ANSI" (the system
-        /// code page); an unknown name keeps the encoding and logs an error.
+        /// Sets the file encoding by name, e.g. "UTF8", "ASCII" or "Windows-1252"; an unknown
+        /// name keeps the encoding and logs an error.
         /// </summary>
         public void SetEncoding(string encodingName)
         {
             string key = SimpleName(encodingName);
-            if (key == "ansi" || key == "default")
-            {
-                Encoding = Encoding.Default;
-                return;
-            }
             var info = Encoding.GetEncodings().FirstOrDefault(e => SimpleName(e.Name) == key || SimpleName(e.DisplayName) == key);
             if (info != null)
                 Encoding = info.GetEncoding();

@@ -58,7 +58,8 @@ namespace SYBETRO.IO.DMIS
         /// </summary>
         public DmisFeature Tol(string postfix, string kind, IDimension<double> value, string suffix = "")
         {
-            _tolerances.Add(new Tolerance { Postfix = postfix, Kind = kind, Value = value, Suffix = suffix });
+            if (value.Tolerance != null && value.Tolerance.IsProper())
+                _tolerances.Add(new Tolerance { Postfix = postfix, Kind = kind, Value = value, Suffix = suffix });
             return this;
         }
 
@@ -73,7 +74,7 @@ namespace SYBETRO.IO.DMIS
 
         public string OutputTolerance()
         {
-            return Lines(_tolerances.Where(t => t.Value.Tolerance != null && t.Value.Tolerance.IsProper()),
+            return Lines(_tolerances,
                          t => $"T({new Label(_name + t.Postfix)})=TOL/{t.Kind},{Len(t.Value.Tolerance.Lower)},{Len(t.Value.Tolerance.Upper)}{t.Suffix}");
         }
 
@@ -83,7 +84,7 @@ namespace SYBETRO.IO.DMIS
         /// </summary>
         public string OutputDeviation()
         {
-            return Lines(_tolerances.Where(t => t.Value.Tolerance != null && t.Value.Tolerance.IsProper() && t.Value.Measured.IsProper()),
+            return Lines(_tolerances.Where(t => t.Value.Measured.IsProper()),
                          t =>
                          {
                              double dev = t.Value.Measured - (t.Value.Nominal.IsProper() ? t.Value.Nominal : 0);

@@ -526,7 +526,7 @@ namespace SYBETRO.IO.IppDms
 
             if (inspectionOut.InspectionPlan == null)
             {
-                inspectionOut.InspectionPlan = new InspectionPlan { IPE = new IPE[0] };
+                inspectionOut.InspectionPlan = new InspectionPlan();
             }
 
             var ipeList = new List<IPE>();

@@ -142,9 +142,5 @@ namespace SYBETRO.PW.CustomProperties
         /// 0 for a property that is not set, double.MaxValue for one that is no number.
         /// </summary>
         public static double AsDouble(string value) => string.IsNullOrWhiteSpace(value) ? 0 : SYBETROTools.S2D(value);
-
-        public static int AsInt(string value) => value.AsInt();
-
-        public static bool AsBool(string value) => value.AsBool();
     }
 }

@@ -41,11 +41,6 @@ namespace SYBETRO.PW.PWObjects
         /// </summary>
         public PwObjectsFactory ObjectsFactory { get; set; }
 
-        /// <summary>
-        /// The inspection mode of the last PostParse.
-        /// </summary>
-        public EInspectionMode InspectionMode { get; private set; }
-
         #endregion
 
         #region Objects
@@ -171,7 +166,6 @@ namespace SYBETRO.PW.PWObjects
         /// </summary>
         public void PostParse(EInspectionMode mode = EInspectionMode.TP)
         {
-            InspectionMode = mode;
             foreach (var obj in PwObjects.OfType<PwObjectBase>())
             {
                 var feature = obj.ToHost();

@@ -139,11 +139,6 @@ namespace SYBETRO.PW.PWObjects
         None = 0,
 
         /// <summary>
-        /// The layer code asks for a mirrored copy.
-        /// </summary>
-        IsMirror = 1,
-
-        /// <summary>
         /// The feature is a reference of an RPS point.
         /// </summary>
         IsRpsRef = 2,

@@ -74,11 +74,6 @@ namespace SYBETRO.PW.PWObjects
         public bool IsSelected { get; set; } = true;
 
         /// <summary>
-        /// Created by a parser (and not read from the host).
-        /// </summary>
-        public bool IsParsed { get; set; }
-
-        /// <summary>
         /// The storage the feature was added to; sub-objects are looked up there.
         /// </summary>
         public CD3DClass Storage { get; internal set; }
@@ -251,7 +246,6 @@ namespace SYBETRO.PW.PWObjects
             foreach (var a in copy._attributes)
                 a.Value.MirrorY();
             copy.Name = name;
-            copy.IsParsed = IsParsed;
             foreach (var s in copy.SubObjects)
                 s.Name = mirrorName(s.Name);
             return copy;

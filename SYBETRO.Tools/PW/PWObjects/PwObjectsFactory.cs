@@ -8,11 +8,13 @@ using System.Collections.Generic;
 namespace SYBETRO.PW.PWObjects
 {
     /// <summary>
-    /// How the factory makes features: whether they come from a parser, and the storage they
-    /// are added to.
+    /// How the factory makes features: the storage they are bound to.
     /// </summary>
     public class ObjectCreationOptions
     {
+        /// <summary>
+        /// Set by the parsers; nothing in the features depends on it.
+        /// </summary>
         public bool IsParsed { get; set; }
         public CD3DClass Storage { get; set; }
     }
@@ -92,7 +94,6 @@ namespace SYBETRO.PW.PWObjects
         public PwDistance CreateDistance(string name) => Create<PwDistance>(name);
         public PwAngle CreateAngle(string name) => Create<PwAngle>(name);
         public PwCrossSection CreateCrossSection(string name) => Create<PwCrossSection>(name);
-        public PwFlushGap CreateFlushGap(string name) => Create<PwFlushGap>(name);
         public PwRpsSurfacePoint CreateRpsSurfacePoint(string name) => Create<PwRpsSurfacePoint>(name);
 
         /// <summary>
@@ -111,7 +112,6 @@ namespace SYBETRO.PW.PWObjects
         private T Setup<T>(T obj, string name) where T : PwObjectBase
         {
             obj.Name = name;
-            obj.IsParsed = CreationOptions?.IsParsed ?? false;
             obj.Storage = CreationOptions?.Storage;
             return obj;
         }

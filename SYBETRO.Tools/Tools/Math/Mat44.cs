@@ -32,12 +32,6 @@ namespace SYBETRO.Tools.Math
 
         public double[,] M { get; } = new double[4, 4];
 
-        public double this[int row, int col]
-        {
-            get => M[row, col];
-            set => M[row, col] = value;
-        }
-
         #endregion
 
         #region Functions

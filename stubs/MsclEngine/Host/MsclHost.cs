@@ -21,7 +21,6 @@ namespace MsclEngine.Host
     /// Host commands: DECLARE ( name[, value] ); MACRO EXEC ( "file"[, "arg", ...] );
     /// FILE OPEN_PROJECT IN_PWK ( "project", "file.pwk" ); PIECE NEW;
     /// PROJECT UPDATE_AUTO UPDATE ( On|Off ); PROJECT PROPERTIES NAME|WORKSPACE_FILENAME GET ( var );
-    /// PROJECT CUSTOM_PROPERTY GET ( "name", var ) / SET ( "name", "value" );
     /// WINDOW REFRESH ( On|Off, On|Off[, On|Off] ); TREEVIEW REFRESH ( On|Off );
     /// TREEVIEW OBJECT SELECT NONE; TREEVIEW DATA SELECT ALL; EDIT OBJECT DELETE;
     /// FILE IMPORT_DATA 3D DIGITIZED DATASET_LINE_SCAN ( { files }, "format"[, options] );
@@ -70,9 +69,6 @@ namespace MsclEngine.Host
         /// <summary>The host's configuration options: by name, every setting's values in order.</summary>
         public static Dictionary<string, List<List<string>>> Options { get; } =
             new Dictionary<string, List<List<string>>>(StringComparer.OrdinalIgnoreCase);
-
-        /// <summary>Names given to references (by index from 1) in the tree view.</summary>
-        public static Dictionary<int, string> ReferenceNames { get; } = new Dictionary<int, string>();
 
         private static bool _dataSelected;
         private static int _selectedReference;
@@ -272,18 +268,6 @@ namespace MsclEngine.Host
             ["TREEVIEW REFRESH"] = (c, o) => c.OnOff(1, 1),
             ["PROJECT PROPERTIES NAME GET"] = (c, o) => c.OutOnly(HostWorkspace.ProjectName),
             ["PROJECT PROPERTIES WORKSPACE_FILENAME GET"] = (c, o) => c.OutOnly(HostWorkspace.WorkspaceFile ?? ""),
-            ["PROJECT CUSTOM_PROPERTY GET"] = (c, o) =>
-            {
-                c.Count(2);
-                if (!HostWorkspace.ProjectCustomProperties.TryGetValue(c.Str(0), out var value))
-                    throw new MsclException("no project custom property " + c.Str(0));
-                c.Out(1, value);
-            },
-            ["PROJECT CUSTOM_PROPERTY SET"] = (c, o) =>
-            {
-                c.Count(2);
-                HostWorkspace.ProjectCustomProperties[c.Str(0)] = c.Str(1);
-            },
             ["CONFIG FOLDER USER_CONFIGURATION GET"] = (c, o) => c.OutOnly(UserConfigurationFolder),
             ["TREEVIEW OBJECT SELECT NONE"] = (c, o) =>
             {
@@ -328,7 +312,8 @@ namespace MsclEngine.Host
             ["TREEVIEW REFERENCE NAME"] = (c, o) =>
             {
                 c.Count(2);
-                ReferenceNames[c.ReferenceIndex(0)] = c.Str(1);
+                c.ReferenceIndex(0);
+                c.Str(1);
             },
             ["ALIGN TRANSFORM USING_MATRIX CREATE_FROM_FILE SELECTED_OBJECTS"] = (c, o) =>
             {

@@ -1,32 +1,42 @@
+using System;
 using System.IO;
-using System.Linq;
+using SYBETRO.Forms;
+using SYBETRO.IO.Common;
 using SYBETRO.IO.DMIS;
+using SYBETRO.Tests.Plugin;
+using SYBETRO.Tools;
 using Xunit;
 
 namespace SYBETRO.Tests.Dmis
 {
+    [Collection("HostWorkspace")]
     public class DmisHeaderTests
     {
+        /// <summary>
+        /// A custom template as the DMIS page adds its lines and saves it, read back by the
+        /// export's header dialog.
+        /// </summary>
         [Fact]
-        public void PrototypeSplitsIntoFieldsAndEnteredValuesSurviveTheTemplateFile()
+        public void CustomTemplateGivesOneLinePerDefinitionWithTheValuesEntered()
         {
-            var definition = new DmisHeaderDefinition("PN([A|B])='[]'", "Part", true);
-            Assert.Equal(new[] { typeof(GuiLabel), typeof(Selectable), typeof(GuiLabel), typeof(Editable), typeof(GuiLabel) },
-                         definition.PrototypeControls.Select(c => c.GetType()));
-            Assert.Equal("Part", ((GuiLabel)definition.PrototypeControls[0]).Comment);
-            var header = new CustomHeader { Name = "T", DmisHeaderDefinitions = { definition } };
-            Assert.False(header.IsValid());
+            SYBETROTools.EnableMessages = false;
+            SYBETROConfig.Init();
+            var part = new DmisHeaderDefinition("PN([A|B])='[]'", "Part", true);
+            ((Selectable)part.PrototypeControls[1]).SelectedIndex = 1;
+            part.PrototypeControls[3].Value = "4711";
+            var header = new CustomHeader { Name = "T1", DmisHeaderDefinitions = { part, new DmisHeaderDefinition("DI([])", null, true) } };
+            Directory.CreateDirectory(FakeHost.Init.DmisLocalDefsDir);
+            CustomHeader.Serialize(Path.Combine(FakeHost.Init.DmisLocalDefsDir, "T1.xml"), header);
+            SYBETROConfig.Default.ExportDmis.DmisHeaderMode = EDmisHeaderMode.Custom;
+            SYBETROConfig.Default.ExportDmis.CustomTemplate = "T1";
+            Base.strDMOFile = "a.dmo";
 
-            ((Selectable)definition.PrototypeControls[1]).SelectedIndex = 1;
-            definition.PrototypeControls[3].Value = "4711";
-            string file = Path.GetTempFileName();
-            CustomHeader.Serialize(file, header);
-
-            var loaded = CustomHeader.Deserialize(file);
-            Assert.True(loaded.IsValid());
-            Assert.Equal(file, loaded.FilePath);
-            Assert.Equal("PN(B)='4711'", string.Concat(loaded.DmisHeaderDefinitions[0].PrototypeControls.Select(c => c.Value)));
-            Assert.Equal(1, ((Selectable)loaded.DmisHeaderDefinitions[0].PrototypeControls[1]).SelectedIndex);
+            using (var form = new ExportDmisForm(false))
+            {
+                Assert.Equal("FILNAM/'a.dmo',04.0\nPN(B)='4711'\nDI()\n\n", form.DmisHeader.Replace(Environment.NewLine, "\n"));
+                // The second line is required and its field is blank.
+                Assert.False(form.ValidateUserInput());
+            }
         }
     }
 }

@@ -1,9 +1,10 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using MsclEngine.Host;
-using SYBETRO.IO.PiWeb;
+using SYBETRO.Properties;
+using SYBETRO.Tests.Plugin;
+using SYBETRO.Tools;
 using Xunit;
 
 namespace SYBETRO.Tests.Dmis
@@ -12,22 +13,25 @@ namespace SYBETRO.Tests.Dmis
     public class PiWebMeshExportTests
     {
         [Fact]
-        public void ColorViewHoldsHostMeshesAndTheColorScaleFromTheFolder()
+        public void ColorViewHoldsHostMeshesAndTheColorScaleFromTheConfigFolder()
         {
-            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            File.WriteAllText(Path.Combine(dir, "a.colorscale"),
+            SYBETROTools.EnableMessages = false;
+            FakeHost.Write(FakeHost.Init.MeshModelColorScalesDir, "a.colorscale",
                 "<ColorScale InvalidColor='#808080'><Entry Value='0.5' Color='#FF2000'/><Entry Value='-0.5' Color='#0020FF'/></ColorScale>");
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".meshmodel");
             HostWorkspace.Reset();
-            Assert.Throws<InvalidOperationException>(() => new ExportPiWebMesh().ExportColorView(Path.Combine(dir, "x.meshmodel"), "View", dir));
+            // Without a reference or scan there is nothing to export.
+            Base.FileExportAny(file, EExportType.Type.PIWEB_MESH_MODEL);
+            Assert.False(File.Exists(file));
 
             HostWorkspace.References.Add(@"C:\cad\door.igs");
             HostWorkspace.Scans.Add(@"C:\scans\door_1.psl");
-            string file = Path.Combine(dir, "view.meshmodel");
-            new ExportPiWebMesh().ExportColorView(file, "View", dir);
+            Assert.True(Base.FileExportAny(file, EExportType.Type.PIWEB_MESH_MODEL));
             HostWorkspace.Reset();
 
             var model = XElement.Load(file);
-            Assert.Equal("View", (string)model.Attribute("Name"));
+            File.Delete(file);
+            Assert.Equal(Res.plgExportPiWeb, (string)model.Attribute("Name"));
             Assert.Equal(new[] { "door.igs:#47BAFF", "door_1.psl:#808080" },
                          model.Elements("Mesh").Select(m => m.Attribute("Name").Value + ":" + m.Attribute("Color").Value));
             Assert.Equal(new[] { "-0.5", "0.5" }, model.Element("ColorScale").Elements("Entry").Select(e => e.Attribute("Value").Value));

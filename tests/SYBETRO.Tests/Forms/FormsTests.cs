@@ -28,18 +28,11 @@ namespace SYBETRO.Tests.Forms
         }
 
         /// <summary>
-        /// Each form reads its layout, texts and typed entries from its .resx while it is built.
-        /// (Named, not typeof: Mono cannot read a type of an assembly named "SYBETRO++" from an
-        /// attribute.)
+        /// Each form reads its layout, texts and typed entries from its .resx while it is built;
+        /// the options dialog builds the other forms. (Named, not typeof: Mono cannot read a type
+        /// of an assembly named "SYBETRO++" from an attribute.)
         /// </summary>
         [Theory]
-        [InlineData("ExportEvlelixCsvForm")]
-        [InlineData("ExportIxvivanCsvForm")]
-        [InlineData("ExportDmisForm")]
-        [InlineData("ExportFlexTextForm")]
-        [InlineData("FrmConfigImport")]
-        [InlineData("frmCfgAlign")]
-        [InlineData("frmCfgExport")]
         [InlineData("SYBETROLibraryForm")]
         [InlineData("ValviviaPMPAutomatedMeasure")]
         public void FormIsBuiltFromItsResources(string name)

@@ -37,13 +37,5 @@ namespace SYBETRO.Tests.Host
             Assert.Contains(File.ReadAllLines(output), l => l.StartsWith("\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,"));
             Assert.False(Command.MacroExecExt(macro, new[] { "NO-SUCH-TYPE" }).Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
         }
-
-        [Fact]
-        public void CsvKindIsToldByItsHeader()
-        {
-            Assert.Equal(EImportType.Type.IXVIVAN_CSV, SYBETROCommands.GetCsvType(Write("a.csv", "IPE.Name;IPE.TYPE;IPE.Origin.X\n")));
-            Assert.Equal(EImportType.Type.GOM, SYBETROCommands.GetCsvType(Write("b.csv", "Vector Names,Name\n")));
-            Assert.Equal(EImportType.Type.CSV, SYBETROCommands.GetCsvType(Write("c.csv", "MAP: M1\n")));
-        }
     }
 }

@@ -199,8 +199,7 @@ namespace SYBETRO.Tests.IppDms
         {
             d.Nominal = nominal;
             d.Measured = measured;
-            if (!double.IsNaN(tol))
-                d.Tolerance = new DimensionTolerance(-tol, tol);
+            d.Tolerance = new DimensionTolerance(-tol, tol);
         }
 
         private static string[] Describe() => HostWorkspace.Features.OrderBy(f => f.Name).Select(f =>

@@ -41,17 +41,12 @@ namespace SYBETRO.IO.Parsers.MdmXml
 
         /// <summary>
         /// Deserializes the export and adds its features to the storage. A feature that cannot
-        /// be converted is logged and skipped; an unreadable file is logged and gives false.
+        /// be converted is logged and skipped; a missing or unreadable file is logged and gives
+        /// false.
         /// </summary>
         /// <param name="fileName">The MDM export file.</param>
         public override bool LoadFile(string fileName)
         {
-            if (fileName == null || !File.Exists(fileName))
-            {
-                Log.Error("Given file does not exist: \"" + fileName + "\"", logCategory: nameof(LoadFile));
-                return false;
-            }
-
             MDMExportType export;
             Mat44 transformation;
             try

@@ -225,7 +225,6 @@ namespace SYBETRO.PW.PWObjects.Attributes
         /// </summary>
         public Dim3D(EName x, EName y, EName z, IPwObject owner) : this()
         {
-            Owner = owner;
         }
 
         #endregion
@@ -238,11 +237,6 @@ namespace SYBETRO.PW.PWObjects.Attributes
         public IDimension<double> X { get; }
         public IDimension<double> Y { get; }
         public IDimension<double> Z { get; }
-
-        /// <summary>
-        /// The object the location belongs to, if given.
-        /// </summary>
-        public IPwObject Owner { get; }
 
         bool IHostAttribute.HasNominal => Nominal != null && Nominal.IsProper();
         bool IHostAttribute.HasMeasured => Measured != null && Measured.IsProper();
@@ -259,7 +253,7 @@ namespace SYBETRO.PW.PWObjects.Attributes
                 return;
             for (int i = 0; i < 3; i++)
             {
-                var tol = ((Component)Get(i)).Tolerance;
+                var tol = Get(i).Tolerance;
                 if (tol.IsProper())
                     feature.Tolerances[name + "." + Axes[i]] = new[] { tol.Lower, tol.Upper };
             }

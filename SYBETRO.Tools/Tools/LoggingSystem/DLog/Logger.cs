@@ -2,7 +2,6 @@
 
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
@@ -22,23 +21,12 @@ namespace SYBETRO.Tools.LoggingSystem.DLog
     }
 
     /// <summary>
-    /// Hands out loggers and writes every entry to the console and, once <see cref="LogFile"/> is
-    /// set, to that file.
+    /// Hands out loggers and writes every entry to the console and to the targets subscribed to
+    /// <see cref="EntryWritten"/>.
     /// </summary>
     public static class LogManager
     {
-        #region Fields
-
-        private static readonly object Sync = new object();
-
-        #endregion
-
         #region Properties
-
-        /// <summary>
-        /// File every entry is appended to; null writes to the console only.
-        /// </summary>
-        public static string LogFile { get; set; }
 
         public static LogLevel MinLevel { get; set; } = LogLevel.Info;
 
@@ -75,21 +63,7 @@ namespace SYBETRO.Tools.LoggingSystem.DLog
             string line = $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}|{level.ToString().ToUpperInvariant()}|{logger}"
                           + (string.IsNullOrEmpty(category) ? "" : $"|{category}") + $"|{message}"
                           + (ex == null ? "" : $"|{ex.GetType().Name}: {ex.Message}");
-            lock (Sync)
-            {
-                Console.Error.WriteLine(line);
-                if (LogFile != null)
-                {
-                    try
-                    {
-                        File.AppendAllText(LogFile, line + Environment.NewLine + (ex == null ? "" : ex.StackTrace + Environment.NewLine));
-                    }
-                    catch (IOException)
-                    {
-                        // A locked or vanished log file must not break the caller.
-                    }
-                }
-            }
+            Console.Error.WriteLine(line);
             EntryWritten?.Invoke(level, message, category, ex);
         }
 
