@@ -14,6 +14,7 @@ using SYBETRO.IppDms;
 using SYBETRO.PW;
 using SYBETRO.PW.PWObjects;
 using SYBETRO.PWConfig;
+using SYBETRO.Tools;
 using SYBETRO.Tools.LoggingSystem;
 using SYBETRO.Tools.LoggingSystem.DLog;
 using static MsclEngine.COM.CComParamInfo;
@@ -129,7 +130,15 @@ namespace SYBETRO.Macros.Commands
                         new GomParser(storage, list);
                         break;
                     case EImportType.Type.IppZip:
-                        list.ForEach(f => new DmsConverter().LoadFile(f, storage));
+                        // The plan is kept in the project's user-data folder, where the I++ export
+                        // (Base.FileExportAny) takes it from to update its IPEs.
+                        Command.ProjectPropertiesWorkspace_FilenameGet(out MString workspace).Execute();
+                        string userData = Directory.CreateDirectory(SYBETROTools.GetPathWithoutExtension((string)workspace) + @"_Files\user-data").FullName;
+                        list.ForEach(f =>
+                        {
+                            File.Copy(f, Path.Combine(userData, Path.GetFileName(f)), true);
+                            new DmsConverter().LoadFile(f, storage);
+                        });
                         break;
                     default:
                         Parser parser = importType switch

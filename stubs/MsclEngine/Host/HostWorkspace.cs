@@ -2,6 +2,7 @@
 // it holds just what the plug-in reads and writes through the macro API.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace MsclEngine.Host
 {
@@ -39,7 +40,13 @@ namespace MsclEngine.Host
         public static List<string> CommandHistory { get; } = new List<string>();
 
         public static string ProjectName { get; set; } = "Project";
-        public static string WorkspaceFile { get; set; }
+        /// <summary>
+        /// The open workspace file; a workspace not saved yet lives in the temp folder, as the
+        /// host's does.
+        /// </summary>
+        public static string WorkspaceFile { get; set; } = UnsavedWorkspaceFile;
+
+        private static string UnsavedWorkspaceFile => Path.Combine(Path.GetTempPath(), "Workspace.pwk");
 
         public static HostFeature FindFeature(string name) => Features.Find(f => f.Name == name);
 
@@ -55,7 +62,7 @@ namespace MsclEngine.Host
             References.Clear();
             CommandHistory.Clear();
             ProjectName = "Project";
-            WorkspaceFile = null;
+            WorkspaceFile = UnsavedWorkspaceFile;
         }
     }
 }

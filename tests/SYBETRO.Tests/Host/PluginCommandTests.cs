@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using MsclEngine;
 using MsclEngine.Host;
 using SYBETRO.Macros.Commands;
@@ -36,6 +37,27 @@ namespace SYBETRO.Tests.Host
             Assert.True(Command.MacroExecExt(macro, new[] { "GOM" }).Execute());
             Assert.Contains(File.ReadAllLines(output), l => l.StartsWith("\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,"));
             Assert.False(Command.MacroExecExt(macro, new[] { "NO-SUCH-TYPE" }).Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
+        }
+
+        [Fact]
+        public void IppExportAfterImportUpdatesTheImportedPlan()
+        {
+            HostWorkspace.Reset();
+            HostWorkspace.WorkspaceFile = Path.Combine(_dir, "ws.pwk");
+            Assert.NotNull(FakeHost.Init);
+            SYBETROCommands.Register();
+            string plan = Write("plan.xml", "<InspectionPlan xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns='http://www.inspection-plusplus.org'>" +
+                "<IPE xsi:type='IPE_Circle' name='C1'><SystemID uuid='c1c1c1c1-0000-0000-0000-000000000001'/><Origin x='1' y='2' z='3'/>" +
+                "<MainAxis x='0' y='0' z='1'/><Diameter>8</Diameter></IPE></InspectionPlan>");
+            string output = Path.Combine(_dir, "out.zip");
+            string macro = Write("ipp.pwmacro", $"SYBETRO IMPORT ( \"{plan}\", \"IppZip\" )\nSYBETRO EXPORT ( \"{output}\", \"IPP_ZIP\", 0 )\n");
+
+            Assert.True(Command.MacroExec(macro).Execute());
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(output))
+            {
+                var entry = zip.Entries.Single(e => e.Name.EndsWith("_inspection_plan.xml"));
+                Assert.Contains("c1c1c1c1-0000-0000-0000-000000000001", new StreamReader(entry.Open()).ReadToEnd());
+            }
         }
     }
 }
