@@ -31,6 +31,7 @@ namespace PwHost
             }
             Directory.CreateDirectory(Mscl.PwSystemvariables.GetUserConfigPath());
             MsclHost.CommandEchoed += line => Console.WriteLine("  | " + line);
+            MsclHost.TextEchoed += text => Console.WriteLine("  " + text);
             MsclHost.ErrorReported += message => Console.Error.WriteLine("ERROR: " + message);
 
             Application.EnableVisualStyles();

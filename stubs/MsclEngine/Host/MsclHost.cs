@@ -18,7 +18,7 @@ namespace MsclEngine.Host
     /// macro; <c>$_TEMP_PATH</c>, <c>$_USERCONFIG_PATH</c> are system variables) or a bare word
     /// (the name of a variable a GET command writes). The first failing line ends the run.
     /// <para>
-    /// Host commands: DECLARE ( name[, value] ); MACRO EXEC ( "file"[, "arg", ...] );
+    /// Host commands: DECLARE ( name[, value] ); MACRO EXEC ( "file"[, "arg", ...] ); MACRO ECHO ( "text" );
     /// FILE OPEN_PROJECT IN_PWK ( "project", "file.pwk" ); PIECE NEW;
     /// PROJECT UPDATE_AUTO UPDATE ( On|Off ); PROJECT PROPERTIES NAME|WORKSPACE_FILENAME GET ( var );
     /// WINDOW REFRESH ( On|Off, On|Off[, On|Off] ); TREEVIEW REFRESH ( On|Off );
@@ -85,6 +85,11 @@ namespace MsclEngine.Host
         /// is on or the command is run with MACRORECORD, and not Silent).
         /// </summary>
         public static event Action<string> CommandEchoed;
+
+        /// <summary>
+        /// A text a macro writes to the host's macro output (MACRO ECHO).
+        /// </summary>
+        public static event Action<string> TextEchoed;
 
         /// <summary>
         /// An error the host reports (unless the command is run Silent or ReturnNoSucceedFalse).
@@ -231,6 +236,11 @@ namespace MsclEngine.Host
             {
                 c.Count(1, 2);
                 HostWorkspace.Variables[c.Word(0)] = c.Args.Count > 1 ? c.Str(1) : "";
+            },
+            ["MACRO ECHO"] = (c, o) =>
+            {
+                c.Count(1);
+                TextEchoed?.Invoke(c.Str(0));
             },
             ["MACRO EXEC"] = (c, o) =>
             {
