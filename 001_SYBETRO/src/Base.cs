@@ -990,6 +990,10 @@ namespace SYBETRO
                 if (exportType != EExportType.Type.PIWEB_MESH_MODEL)
                 {
                     sybetroObj = measureManager.RecoverObjects(ERecoverObjects.NominalAndMeasured, null);
+                    // The compilers skip objects not selected in the host: with "Export all
+                    // objects" the host's selection does not count.
+                    if (SYBETROConfig.Default.ExportGeneral.ExportAllObjects)
+                        sybetroObj.PwObjects.ForEach(o => o.IsSelected = true);
                 }
 
                 switch (exportType)

@@ -115,6 +115,11 @@ namespace SYBETRO.Macros.Commands
         private static bool Import(string files, string type)
         {
             var list = files.Split(';').Select(f => f.Trim()).Where(f => f.Length > 0).ToList();
+            if (list.Count == 0)
+            {
+                Log.Error("Cannot import: no file given.");
+                return false;
+            }
             var importType = string.IsNullOrEmpty(type)
                 ? EImportType.GetTypeFromExtension(Path.GetExtension(list.FirstOrDefault() ?? ""))
                 : (EImportType.Type)Enum.Parse(typeof(EImportType.Type), type, true);

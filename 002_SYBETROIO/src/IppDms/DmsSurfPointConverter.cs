@@ -23,7 +23,7 @@ namespace SYBETRO.IO.IppDms
                       dms => dms.MainAxis,
                       inspectedDms => inspectedDms.MainAxis);
 
-         // There is no nominal source, so the surface distance exists only as a measured value.
+         // There is no nominal source: the comparison point's nominal surface distance is 0.
          AddDimensionMap(pw => pw.SurfaceDistance,
                          null,
                          inspectedDms => inspectedDms.SurfaceDistance);

@@ -304,7 +304,7 @@ namespace SYBETRO.IO.Parsers {
 
 			///Messwert
 			obj.Position.Measured = new Vec3D(str[ACT.COORD.X], str[ACT.COORD.Y], str[ACT.COORD.Z]);
-			obj.Diameter.Measured = str[ACT.DIAMETER].S2D() / 2;
+			obj.Diameter.Measured = str[ACT.DIAMETER].S2D();
 
 			///ToleranzInformationen aus SW
 			obj.Position.Tolerance.Lower = new Vec3D(str[TOL.X.LOWER].S2D(), str[TOL.Y.LOWER].S2D(), str[TOL.Z.LOWER].S2D());

@@ -83,8 +83,9 @@ namespace SYBETRO.PW.PWObjects
             Position = AddPosition("Position");
             Normal = AddDirection("Normal");
             LengthOrientation = AddDirection("LengthOrientation");
-            Length = AddDim("Length");
+            // The width is the first size (a TOL type 4 of an Evlelix/VW CSV file), the length the second.
             Width = AddDim("Width");
+            Length = AddDim("Length");
             CornerRadius = AddDim("CornerRadius");
         }
 
@@ -212,6 +213,8 @@ namespace SYBETRO.PW.PWObjects
             Position = AddPosition("Position");
             Normal = AddDirection("Normal");
             SurfaceDistance = AddDim("SurfaceDistance");
+            // The distance to the nominal surface, which the nominal point lies on.
+            SurfaceDistance.Nominal = 0;
             Distance3D = AddDim("Distance3D");
         }
 

@@ -4,6 +4,7 @@ using MsclEngine;
 using MsclEngine.Host;
 using SYBETRO.Macros.Commands;
 using SYBETRO.Tests.Plugin;
+using SYBETRO.Tools.LoggingSystem.DLog;
 using Xunit;
 
 namespace SYBETRO.Tests.Host
@@ -32,11 +33,22 @@ namespace SYBETRO.Tests.Host
             string gom = Write("plan.csv", "\"Type\",\"Name\",\"nom-coord-x\"\n" +
                 "\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,0,0,1,,,,,,8.02,-0.5,-0.5,-0.5,,,,,,,0.5,0.5,0.5,,,,,,,\"Nein\"\n");
             string output = Path.Combine(_dir, "out.csv");
-            string macro = Write("run.pwmacro", $"SYBETRO IMPORT ( \"{gom}\", \"\" )\nSYBETRO EXPORT ( \"{output}\", $1, 0 )\n");
+            string macro = Write("run.pwmacro", $"SYBETRO IMPORT ( \"{gom}\", \"\" )\nTREEVIEW OBJECT SELECT NONE\nSYBETRO EXPORT ( \"{output}\", $1, 0 )\n");
 
             Assert.True(Command.MacroExecExt(macro, new[] { "GOM" }).Execute());
             Assert.Contains(File.ReadAllLines(output), l => l.StartsWith("\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,"));
             Assert.False(Command.MacroExecExt(macro, new[] { "NO-SUCH-TYPE" }).Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
+            SYBETROConfig.Default.ExportGeneral.ExportAllObjects = false;
+            Assert.True(Command.MacroExecExt(macro, new[] { "GOM" }).Execute());
+            SYBETROConfig.Default.ExportGeneral.ExportAllObjects = true;
+            Assert.DoesNotContain(File.ReadAllLines(output), l => l.Contains("L0001"));
+
+            var errors = new System.Collections.Generic.List<string>();
+            System.Action<LogLevel, string, string, System.Exception> onEntry = (level, message, category, ex) => { if (level == LogLevel.Error) errors.Add(message); };
+            LogManager.EntryWritten += onEntry;
+            Assert.False(Command.MacroExec(Write("none.pwmacro", "SYBETRO IMPORT ( \"\", \"CSV\" )\n")).Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
+            LogManager.EntryWritten -= onEntry;
+            Assert.Equal(new[] { "Cannot import: no file given." }, errors);
         }
 
         [Fact]

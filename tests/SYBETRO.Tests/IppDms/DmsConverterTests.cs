@@ -102,7 +102,7 @@ namespace SYBETRO.Tests.IppDms
             Assert.Equal(new[] { 17.0, 6, 20 }, new[] { slot.Nominal["Position.X"], slot.Nominal["Width"], slot.Nominal["Length"] });
             Assert.Equal(8, HostWorkspace.FindFeature("C").Nominal["Diameter"]);
             Assert.Equal(1, HostWorkspace.FindFeature("PL").Nominal["Normal.Y"]);
-            Assert.Equal(6, HostWorkspace.FindFeature("SP").Nominal["Position.Z"]);
+            Assert.Equal(new[] { 6.0, 0 }, new[] { HostWorkspace.FindFeature("SP").Nominal["Position.Z"], HostWorkspace.FindFeature("SP").Nominal["SurfaceDistance"] });
             Assert.Equal("s", slot.CustomProperties[ObjectCustomProperties.Uuid.Name]);
         }
 
@@ -177,7 +177,7 @@ namespace SYBETRO.Tests.IppDms
             var sp = s.GetOrCreateSphere("SP1");
             Set(sp.Position, 9, 9, 9); Set(sp.Diameter, 25, 25.05, 0.1);
             var cp = s.GetOrCreateComparisonPoint("CP1");
-            Set(cp.Position, 1, 1, 1); Set(cp.Normal, 0, 0, 1); Set(cp.SurfaceDistance, double.MaxValue, 0.3, 0.5);
+            Set(cp.Position, 1, 1, 1); Set(cp.Normal, 0, 0, 1); Set(cp.SurfaceDistance, 0, 0.3, 0.5);
             var tp = s.GetOrCreateTrimPoint("TP1");
             Set(tp.Position, 2, 2, 2); Set(tp.EdgeDirection, 1, 0, 0); Set(tp.SurfaceDirection, 0, 0, 1); Set(tp.EdgeDistance, double.MaxValue, 0.2, 0.5);
             var d = s.GetOrCreateDistance("D1");

@@ -37,18 +37,21 @@ namespace SYBETRO.Tests.Parsers
             Load(new EvlelixCsvParser(new CD3DClass(), EInspectionMode.TP), ".csv", EvlelixHeader +
                 "SET,DOOR\n" +
                 "CIR,L0001,100,50,10,0,0,1,,8,,,,,Inner,T1,1,0.8,,,GRP1\n" +
-                "SLT,L0002,100,80,10,0,0,1,ROUND,6,12,1,0,0\n" +
+                "SLT,L0002,100,80,10,0,0,1,ROUND,6,12,1,0,0,,TG2\n" +
                 "OPR,O1,DIST,2,L0001,L0002\n" +
                 "DIST,L0003\n" +
                 "CIR,L0004,abc\n" +
                 "TXT,GRP1,,,,,,,,1\n" +
                 "RPS1 Hxy\n" +
-                "TOL,T1,4,-0.1,0.1\n");
+                "TOL,T1,4,-0.1,0.1\n" +
+                "TG,TG2,2,T2,T3\nTOL,T2,4,-0.2,0.2\nTOL,T3,5,-0.3,0.3\n");
 
             var c = HostWorkspace.FindFeature("L0001");
             Assert.Equal(8, c.Nominal["Diameter"]);
             Assert.Equal(new[] { -0.1, 0.1 }, c.Tolerances["Diameter"]);
             Assert.Equal("DOOR", c.CustomProperties["Set"]);
+            Assert.Equal(new[] { -0.2, 0.2 }, HostWorkspace.FindFeature("L0002").Tolerances["Width"]);
+            Assert.Equal(new[] { -0.3, 0.3 }, HostWorkspace.FindFeature("L0002").Tolerances["Length"]);
             Assert.Equal("True", c.Properties["IsInner"]);
             Assert.Equal(-50, HostWorkspace.FindFeature("R0001").Nominal["Position.Y"]);
             Assert.Equal("L0001\nL0002", HostWorkspace.FindFeature("L0003").Properties["SubObjects"]);
@@ -61,6 +64,8 @@ namespace SYBETRO.Tests.Parsers
             Assert.Contains(lines, l => l.StartsWith("CIR,L0001,100,50,10,0,0,1,,8,,,,,INNER,"));
             Assert.Contains(lines, l => l.StartsWith("SLT,L0002,100,80,10,0,0,1,ROUND,6,12,1,0,0,"));
             Assert.Contains("RPT,RPS_L0001,100,50,10,CIR,L0001", lines);
+            Assert.Contains("TOL,TG2_D,4,-0.2,0.2,,,1", lines);
+            Assert.Contains("TOL,TG2_L,5,-0.3,0.3,,,1", lines);
         }
 
         [Fact]
@@ -81,7 +86,8 @@ namespace SYBETRO.Tests.Parsers
         {
             const string circle = "\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,0,0,1,,,,,,8.02,-0.5,-0.5,-0.5,,,,,,,0.5,0.5,0.5,,,,,,,\"Nein\"";
             var file = Write(".asc", "\"Type\",\"Name\",\"nom-coord-x\"\n" + circle + "\n" +
-                "cmm_point,L0002,1,2,x,,,,,,,,,,,,,,,,1.1,2,3,,,,,,,,,,,,,,,,,,,,,,,,\n");
+                "cmm_point,L0002,1,2,x,,,,,,,,,,,,,,,,1.1,2,3,,,,,,,,,,,,,,,,,,,,,,,,\n" +
+                "cmm_sphere,L0003,1,2,3,,,,,,,,,,,,,,,25,1,2,3,,,,,,,,,25.04,,,,,,,,,,,,,\n");
             new GomParser(new CD3DClass(), new List<string> { file });
             File.Delete(file);
 
@@ -93,6 +99,7 @@ namespace SYBETRO.Tests.Parsers
 
             var lines = HostFeatures.Export(new GomCompiler(), HostFeatures.Recover());
             Assert.Contains(lines, l => l.StartsWith("\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,0,0,1,,,,,,8.02,-0.5,-0.5,-0.5,"));
+            Assert.Contains(lines, l => l.StartsWith("\"cmm_sphere\",\"L0003\",1,2,3,,,,,,,,,,,,,,,25,1,2,3,,,,,,,,,25.04,"));
         }
 
         private const string IxvivanCsvHeader = "IPE.Name,IPE.TYPE,IPE.Origin.X,IPE.Origin.Y,IPE.Origin.Z,IPE.MainAxis.X,IPE.MainAxis.Y,IPE.MainAxis.Z,IPE.Characteristic.1," +

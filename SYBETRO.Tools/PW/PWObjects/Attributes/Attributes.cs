@@ -195,6 +195,8 @@ namespace SYBETRO.PW.PWObjects.Attributes
         {
             if (nominal && feature.Nominal.TryGetValue(name, out var n))
                 Nominal = n;
+            else if (!nominal)
+                Nominal = double.MaxValue; // not even a kind's default nominal when only measured values are read
             if (measured && feature.Measured.TryGetValue(name, out var m))
                 Measured = m;
             if (feature.Tolerances.TryGetValue(name, out var t))
