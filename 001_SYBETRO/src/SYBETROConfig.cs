@@ -712,7 +712,8 @@ namespace SYBETRO
         {
             // A fresh instance drops every user value back to the property initialisers before the
             // shipped defaults go on top, so a setting missing from the defaults file is reset
-            // too.
+            // too. The DMIS export settings are DmisConfig.Default, which is renewed first.
+            DmisConfig.Default = new DmisConfig();
             Default = new SYBETROConfig();
             LoadDefaultConfig();
             // Saving overwrites the user file at once; the old user settings are not kept

@@ -56,7 +56,7 @@ namespace SYBETRO.Macros.Commands
                 new PluginCommand("OPTIONS", "Shows the SYBETRO++ options.",
                     "Options", v => ShowDialog(new ConfigSYBETRO())),
                 new PluginCommand("LIBRARY", "Shows the SYBETRO++ library: runtime macros, toolbars and sequence macros.",
-                    "Library", v => ShowDialog(new SYBETROLibraryForm())),
+                    "Library", v => { SYBETROLibraryForm.SingleInstance.Show(); return true; }),
                 new PluginCommand("CAD_COMPARE", "Compares the nominal with the measured values of the host's features; gives the names of the changed and of the not measured ones (separated by ',').",
                     "CAD compare", CadCompare, In("deviation", EType.Double), Out("changed"), Out("notFound")),
                 new PluginCommand("ENABLE_VALVIVIA_PMP_MEASURE", "Marks a running Valvivia PMP measurement (1) or its end (0) in the host variable " + ValviviaPmpMeasureVariable + ".",

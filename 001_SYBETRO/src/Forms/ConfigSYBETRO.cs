@@ -93,13 +93,13 @@ namespace SYBETRO.Forms
 
         /// <summary>
         /// Rebuilds the tree from the visibility flags while keeping the selection. The selection
-        /// is read before Nodes.Clear because clearing drops it.
+        /// is read before Nodes.Clear because clearing drops it; the still empty tree of the first
+        /// build keeps the saved page.
         /// </summary>
         private void RefreshTreeNodes()
         {
-            SYBETROConfig.Default.General.LastSelectedNode = treeView1.SelectedNode == null
-                ? ""
-                : treeView1.SelectedNode.Name;
+            if (treeView1.SelectedNode != null)
+                SYBETROConfig.Default.General.LastSelectedNode = treeView1.SelectedNode.Name;
             treeView1.Nodes.Clear();
             // Child nodes are cleared and added again. A TreeNode may sit in only one collection,
             // so adding it again without clearing would throw.

@@ -78,6 +78,16 @@ namespace SYBETRO.Tests.Forms
             Assert.Equal(0.999, saved.Alignment.RpsSafetyFactor);
             Assert.Equal("ExportDmisForm", saved.General.LastSelectedNode);
             Assert.Equal("S", saved.ExportIxvivanCsv.IxvivanCsvInspectionCategoriesMeasured);
+            using (var dialog = new ConfigSYBETRO())
+            {
+                dialog.Show();
+                Assert.Equal("ExportDmisForm", dialog.treeView1.SelectedNode.Name);
+            }
+
+            SYBETRO.IO.Common.DmisConfig.Default.DmisTolXaxis = "_XX";
+            SYBETROConfig.ResetDefault();
+            Assert.Equal("_X", SYBETROConfig.Default.ExportDmisIo.DmisTolXaxis);
+            Assert.Same(SYBETRO.IO.Common.DmisConfig.Default, SYBETROConfig.Default.ExportDmisIo);
         }
 
         [Fact]

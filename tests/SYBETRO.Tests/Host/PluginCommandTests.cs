@@ -52,6 +52,17 @@ namespace SYBETRO.Tests.Host
         }
 
         [Fact]
+        public void LibraryShowsItsSingleInstanceAndTheMacroGoesOn()
+        {
+            Assert.NotNull(FakeHost.Init);
+            SYBETROCommands.Register();
+
+            Assert.True(Command.MacroExec(Write("library.pwmacro", "SYBETRO LIBRARY\nSYBETRO LIBRARY\n")).Execute());
+            Assert.True(SYBETRO.Forms.SYBETROLibraryForm.SingleInstance.Visible);
+            SYBETRO.Forms.SYBETROLibraryForm.SingleInstance.Close();
+        }
+
+        [Fact]
         public void IppExportAfterImportUpdatesTheImportedPlan()
         {
             HostWorkspace.Reset();
