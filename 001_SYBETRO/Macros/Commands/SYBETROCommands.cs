@@ -71,14 +71,16 @@ namespace SYBETRO.Macros.Commands
                         BrinerenWindow.ShowInterop();
                         return true;
                     }),
-                new PluginCommand("TOLERANCE_NORMS", "Picks tolerance values from a tolerance norm; gives the path of the values picked (separated by '/') and their controls.",
-                    "Tolerance norms", ToleranceNorms, Out("path"), Out("controls")),
+                new PluginCommand("DEVICE_MEASURE", "Requests a value of the Brineren device of the given number, connecting it first; the value runs the device's readout macro.",
+                    "Device measure", v => DeviceMeasure((int)v[0]), In("deviceNo", EType.Int)),
+                new PluginCommand("TOLERANCE_NORMS", "Picks tolerance values from a tolerance norm; gives the path of the values picked (separated by '/'), their controls, the values and the apply button pressed (Apply, ApplyAuto).",
+                    "Tolerance norms", ToleranceNorms, Out("path"), Out("controls"), Out("values"), Out("action")),
                 new PluginCommand("CONFIG_SET", "Shows the host configuration set of the given name to compare it with the host's settings and apply it.",
-                    "Configuration sets", v => new UpdateConfigWindow(ConfigurationSet.AllConfigurationSets[(string)v[0]]).ShowDialog() == true,
+                    "Configuration sets", v => new UpdateConfigWindow(ConfigurationSet.AllConfigurationSets[Path.ChangeExtension((string)v[0], ".xml").ToLower()]).ShowDialog() == true,
                     In("name", EType.String)),
                 new PluginCommand("IPP_DMS_IMPORT_PLAN", "Searches an inspection plan in the I++ DMS and imports it into the host.",
                     "I++ DMS/Import plan", v => LoadIntoHost(new[] { SearchInspectionPlan.ShowImport() })),
-                new PluginCommand("IPP_DMS_SEARCH_INSPECTION", "Searches the inspections of an inspection plan (\"number zi vn\") in the I++ DMS and imports them into the host.",
+                new PluginCommand("IPP_DMS_SEARCH_INSPECTION", "Searches the inspections of an inspection plan (\"number_zi_vn[_description]\", e.g. \"5100_D_4\") in the I++ DMS and imports them into the host.",
                     "I++ DMS/Search inspection", v => LoadIntoHost(SearchInspection.ShowInterop((string)v[0], (string)v[1])),
                     In("task", EType.String), In("plan", EType.String)),
             });
@@ -191,6 +193,26 @@ namespace SYBETRO.Macros.Commands
             return true;
         }
 
+        /// <summary>
+        /// Starts the device manager as the device list does, connects the device and, once the
+        /// helper has assigned it its id (at most 5 s), requests a value.
+        /// </summary>
+        private static bool DeviceMeasure(int deviceNo)
+        {
+            if (!BrinerenManager.TryInit())
+                return false;
+            BrinerenManager.Connect(BrinerenManager.GetDevice(deviceNo).BrinerenDevice);
+            for (int i = 0; i < 100 && !BrinerenManager.IsConnected(deviceNo); i++)
+                System.Threading.Thread.Sleep(50);
+            if (!BrinerenManager.IsConnected(deviceNo))
+            {
+                Log.Error($"The Brineren device {deviceNo} did not connect.");
+                return false;
+            }
+            BrinerenManager.QueueMeasurement(deviceNo);
+            return true;
+        }
+
         private static bool ToleranceNorms(object[] values)
         {
             var view = new ToleranceNormView(normsDirectory: Base.Init.SYBETRO.ToleranceNormsDir);
@@ -198,6 +220,8 @@ namespace SYBETRO.Macros.Commands
                 return false;
             values[0] = string.Join("/", view.SelectedPath);
             values[1] = view.SelectedControls;
+            values[2] = view.SelectedToleranceValues?.Text;
+            values[3] = view.DialogAction.ToString();
             return true;
         }
 

@@ -139,6 +139,7 @@ namespace SYBETRO.BRINEREN
                     {
                         Add(mhrDev.DeviceNo, mhrDev.DeviceType.ToString(), mhrDev.ReadoutMacro,
                             mhrDev.Channel);
+                        SetMacroContext(mhrDev.DeviceNo, mhrDev.MacroContext);
                     }
                 }
 

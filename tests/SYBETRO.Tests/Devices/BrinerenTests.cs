@@ -1,12 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using MsclEngine;
 using MsclEngine.COM;
 using MsclEngine.Host;
 using MsclEngine.Services;
 using SYBETRO.BRINEREN;
+using SYBETRO.Macros.Commands;
 using SYBETRO.Properties;
 using SYBETRO.Tests.Plugin;
+using SYBETRO.Tools.Brineren;
+using SYBETRO.Tools.CommonTools;
 using Xunit;
 
 namespace SYBETRO.Tests.Devices
@@ -35,7 +40,7 @@ namespace SYBETRO.Tests.Devices
         }
 
         [Fact]
-        public void ManagerConnectsDeviceThroughHelperAndRunsReadoutCommand()
+        public void DeviceMeasureConnectsTheSavedDeviceThroughHelperAndRunsReadoutCommand()
         {
             string helperDir = Path.Combine(FakeHost.Init.SYBETRO.AllUsersDir, "Brineren");
             Directory.CreateDirectory(helperDir);
@@ -44,16 +49,18 @@ namespace SYBETRO.Tests.Devices
             var readout = new ReadoutCommand();
             CommandCenter.Register(readout);
             BrinerenManager.GetAllCommands = () => CommandCenter.Commands;
+            // The device list saved at the last unload.
+            Settings.Default.BrinerenDevicesXmlString = SerializeUtil.Serialize(new List<Device>
+            {
+                new Device { DeviceNo = 7, DeviceType = EDeviceType.Micrometer, ReadoutMacro = "TEST READOUT", MacroContext = "left", Channel = 2 }
+            });
+            SYBETROCommands.Register();
+            string macro = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllText(macro, "SYBETRO DEVICE_MEASURE ( 7 )\n");
             try
             {
-                Assert.True(BrinerenManager.TryInit());
+                Assert.True(Command.MacroExec(macro).Execute());
                 Assert.Contains("TEST READOUT", Device.PossibleCommands);
-                BrinerenManager.Add(7, "micrometer", "TEST READOUT", 2);
-                BrinerenManager.SetMacroContext(7, "left");
-
-                BrinerenManager.Connect(7);
-                Wait(() => BrinerenManager.IsConnected(7));
-                BrinerenManager.QueueMeasurement(7);
                 Wait(() => readout.Values != null);
 
                 Assert.Equal(new object[] { 7, 12.345, "left" }, readout.Values);
@@ -61,6 +68,7 @@ namespace SYBETRO.Tests.Devices
                 BrinerenManager.Cleanup();
                 Assert.Contains("<DeviceNo>7</DeviceNo>", Settings.Default.BrinerenDevicesXmlString);
                 Assert.Contains("<DeviceType>Micrometer</DeviceType>", Settings.Default.BrinerenDevicesXmlString);
+                Assert.Contains("<MacroContext>left</MacroContext>", Settings.Default.BrinerenDevicesXmlString);
             }
             finally
             {
