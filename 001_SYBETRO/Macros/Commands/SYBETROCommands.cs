@@ -123,7 +123,7 @@ namespace SYBETRO.Macros.Commands
                 return false;
             }
             var importType = string.IsNullOrEmpty(type)
-                ? EImportType.GetTypeFromExtension(Path.GetExtension(list.FirstOrDefault() ?? ""))
+                ? EImportType.GetTypeFromExtension(Path.GetExtension(list[0]))
                 : (EImportType.Type)Enum.Parse(typeof(EImportType.Type), type, true);
             if (importType == EImportType.Type.CSV)
                 importType = GetCsvType(list[0]);
