@@ -991,9 +991,12 @@ namespace SYBETRO
                 {
                     sybetroObj = measureManager.RecoverObjects(ERecoverObjects.NominalAndMeasured, null);
                     // The compilers skip objects not selected in the host: with "Export all
-                    // objects" the host's selection does not count.
+                    // objects" or "Export only imported before objects" the host's selection
+                    // does not count.
                     if (SYBETROConfig.Default.ExportGeneral.ExportAllObjects)
                         sybetroObj.PwObjects.ForEach(o => o.IsSelected = true);
+                    else if (SYBETROConfig.Default.ExportGeneral.ExportOnlyImportedObjects)
+                        sybetroObj.PwObjects.ForEach(o => o.IsSelected = CD3DClass.ImportedNames.Contains(o.Name));
                 }
 
                 switch (exportType)

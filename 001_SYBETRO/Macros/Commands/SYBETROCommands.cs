@@ -76,7 +76,11 @@ namespace SYBETRO.Macros.Commands
                 new PluginCommand("TOLERANCE_NORMS", "Picks tolerance values from a tolerance norm; gives the path of the values picked (separated by '/'), their controls, the values and the apply button pressed (Apply, ApplyAuto).",
                     "Tolerance norms", ToleranceNorms, Out("path"), Out("controls"), Out("values"), Out("action")),
                 new PluginCommand("CONFIG_SET", "Shows the host configuration set of the given name to compare it with the host's settings and apply it.",
-                    "Configuration sets", v => new UpdateConfigWindow(ConfigurationSet.AllConfigurationSets[Path.ChangeExtension((string)v[0], ".xml").ToLower()]).ShowDialog() == true,
+                    "Configuration sets", v =>
+                    {
+                        string key = ((string)v[0]).ToLower();
+                        return new UpdateConfigWindow(ConfigurationSet.AllConfigurationSets[key.EndsWith(".xml") ? key : key + ".xml"]).ShowDialog() == true;
+                    },
                     In("name", EType.String)),
                 new PluginCommand("IPP_DMS_IMPORT_PLAN", "Searches an inspection plan in the I++ DMS and imports it into the host.",
                     "I++ DMS/Import plan", v => LoadIntoHost(new[] { SearchInspectionPlan.ShowImport() })),

@@ -41,6 +41,11 @@ namespace SYBETRO.PW.PWObjects
         /// </summary>
         public PwObjectsFactory ObjectsFactory { get; set; }
 
+        /// <summary>
+        /// The names of the features that PostParse wrote to the host in this session.
+        /// </summary>
+        public static HashSet<string> ImportedNames { get; } = new HashSet<string>();
+
         #endregion
 
         #region Objects
@@ -169,6 +174,7 @@ namespace SYBETRO.PW.PWObjects
             foreach (var obj in PwObjects.OfType<PwObjectBase>())
             {
                 var feature = obj.ToHost();
+                ImportedNames.Add(feature.Name);
                 var idx = HostWorkspace.Features.FindIndex(f => f.Name == feature.Name);
                 if (idx >= 0)
                     HostWorkspace.Features[idx] = feature;

@@ -40,8 +40,14 @@ namespace SYBETRO.Tests.Host
             Assert.False(Command.MacroExecExt(macro, new[] { "NO-SUCH-TYPE" }).Execute(CommandBase.ExecutionOptions.ReturnNoSucceedFalse));
             SYBETROConfig.Default.ExportGeneral.ExportAllObjects = false;
             Assert.True(Command.MacroExecExt(macro, new[] { "GOM" }).Execute());
+            string[] onlySelected = File.ReadAllLines(output);
+            HostWorkspace.Features.Add(new HostFeature { Type = "Circle", Name = "C9" });
+            SYBETROConfig.Default.ExportGeneral.ExportOnlyImportedObjects = true;
+            Assert.True(Command.MacroExecExt(macro, new[] { "GOM" }).Execute());
+            SYBETROConfig.Default.ExportGeneral.ExportOnlyImportedObjects = false;
             SYBETROConfig.Default.ExportGeneral.ExportAllObjects = true;
-            Assert.DoesNotContain(File.ReadAllLines(output), l => l.Contains("L0001"));
+            Assert.DoesNotContain(onlySelected, l => l.Contains("L0001"));
+            Assert.Equal(new[] { "L0001" }, File.ReadAllLines(output).Skip(1).Select(l => l.Split(',')[1].Trim('"')));
 
             var errors = new System.Collections.Generic.List<string>();
             System.Action<LogLevel, string, string, System.Exception> onEntry = (level, message, category, ex) => { if (level == LogLevel.Error) errors.Add(message); };

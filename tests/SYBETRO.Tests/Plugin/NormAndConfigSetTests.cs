@@ -76,18 +76,18 @@ namespace SYBETRO.Tests.Plugin
             string dir = FakeHost.Init.SYBETRO.PwConfigsDir;
             Directory.CreateDirectory(dir);
             FakeHost.Write(dir, "Resources.de.resx", string.Format(Resx, "Inspect", "Inspection defaults", "UNITS LENGTH(Display)", "Length unit"));
-            FakeHost.Write(dir, "Inspect.xml", "<PWConfig description=\"Inspect\"><Configurations>" +
+            FakeHost.Write(dir, "Inspect.v2.xml", "<PWConfig description=\"Inspect\"><Configurations>" +
                 "<Config mscl=\"UNITS LENGTH\" value=\"[in]Display, mm\"/><Config mscl=\"TREEVIEW REFRESH\" value=\"On\"/></Configurations></PWConfig>");
             FakeHost.Write(dir, "broken.xml", "<PWConfig description=\"Broken\">");
             MsclHost.Options.Clear();
             MsclHost.Options["UNITS LENGTH"] = new List<List<string>> { new List<string> { "Display", "inch" } };
 
-            var set = LoadWithShipped("PWConfig", dir, () => ConfigurationSet.AllConfigurationSets)["inspect.xml"];
+            var set = LoadWithShipped("PWConfig", dir, () => ConfigurationSet.AllConfigurationSets)["inspect.v2.xml"];
             foreach (var unit in set.Configs)
                 unit.Init();
             set.Configs.ForEach(u => u.SetNewValue());
 
-            Assert.Equal(new[] { "inspect.xml", "scanning.xml" }, ConfigurationSet.AllConfigurationSets.Keys.OrderBy(k => k));
+            Assert.Equal(new[] { "inspect.v2.xml", "scanning.xml" }, ConfigurationSet.AllConfigurationSets.Keys.OrderBy(k => k));
             Assert.Equal("Scanning", ConfigurationSet.AllConfigurationSets["scanning.xml"].Description);
             Assert.Equal("Inspection defaults", set.Description);
             Assert.Equal(new[] { "Length unit", "TREEVIEW REFRESH" }, set.Configs.Select(u => u.Description));
