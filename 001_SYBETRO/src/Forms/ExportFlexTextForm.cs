@@ -24,6 +24,8 @@ namespace SYBETRO.Forms
 
         private readonly List<SYBETROControls.FlexTextAttributeControl> HeaderCtrls = new List<SYBETROControls.FlexTextAttributeControl>();
         private readonly List<SYBETROControls.FlexTextAttributeControl> DataCtrls = new List<SYBETROControls.FlexTextAttributeControl>();
+        // Loaded header entries shown resolved, with their original expression text.
+        private readonly Dictionary<SYBETROControls.FlexTextAttributeControl, (string Id, string Raw, string Shown)> ResolvedHeaderValues = new Dictionary<SYBETROControls.FlexTextAttributeControl, (string Id, string Raw, string Shown)>();
 
         public ExportFlexTextForm(bool allowCustomEdit = true)
         {
@@ -64,7 +66,8 @@ namespace SYBETRO.Forms
         {
             // Controls without a selected attribute, such as the trailing empty one, are skipped;
             // header values are stored together with their attribute.
-            Attribute[] header = HeaderCtrls.Where(t => t.GetDefinition() != null).Select(t => AttributeManager.GetAttribute(t.GetDefinition().Id, t.GetValue())).ToArray();
+            Attribute[] header = HeaderCtrls.Where(t => t.GetDefinition() != null).Select(t => AttributeManager.GetAttribute(t.GetDefinition().Id,
+                ResolvedHeaderValues.TryGetValue(t, out var org) && org.Id == t.GetDefinition().Id && Equals(t.GetValue(), org.Shown) ? org.Raw : t.GetValue())).ToArray();
             Attribute[] data = DataCtrls.Where(t => t.GetDefinition() != null).Select(t => t.GetDefinition()).ToArray();
 
             // Both strings are cleared first because the data string is built by appending;
@@ -95,7 +98,12 @@ namespace SYBETRO.Forms
             // With custom editing the raw expression text is shown for editing; otherwise the
             // value is shown with its expressions already resolved, so the user sees the result
             // rather than the expression.
-            header.SetValueField(AllowCustomFlexTextEdit ? def?.RawData : def != null ? Expressions.Expression.ResolveExpressions(def.RawData) : null);
+            string shown = AllowCustomFlexTextEdit ? def?.RawData : def != null ? Expressions.Expression.ResolveExpressions(def.RawData) : null;
+            header.SetValueField(shown);
+            if (!AllowCustomFlexTextEdit && def != null)
+            {
+                ResolvedHeaderValues[header] = (def.Id, def.RawData, shown);
+            }
             HeaderCtrls.Add(header);
             RemovePossibleAttribute(def, header);
             header.SelectedAttr += OnSelectedHeaderAttribute;
