@@ -368,7 +368,7 @@ namespace SYBETRO.Forms
 		/// <summary>
 		/// Runs the command picked in a grid one timer tick after the click, so the click handler
 		/// has returned first. The timer is stopped first so each click runs once. A queued
-		/// sequence command wins over a queued macro name, and both are cleared after a normal run.
+		/// sequence command wins over a queued macro name, and both are cleared after every run.
 		/// </summary>
 		void tmrStartMacro_Tick(object sender, EventArgs e)
 		{
@@ -386,13 +386,15 @@ namespace SYBETRO.Forms
 					ICMD.WINDOW.REFRESH.Execute("On", "On", "On");
 					ICMD.TREEVIEW.REFRESH.Execute("On");
 				}
-
-				commandToStart = null;
-				_cmdToExecute = null;
 			}
 			catch (Exception ex)
 			{
 				Log.Error(ex, "tmrStartMacro_Tick");
+			}
+			finally
+			{
+				commandToStart = null;
+				_cmdToExecute = null;
 			}
 		}
 
