@@ -208,6 +208,7 @@ namespace SYBETRO.Forms
                 else
                 {
                     UnselectRecursive(value.Value.Collection);
+                    SelectedToleranceValues = null;
                 }
             }
         }
