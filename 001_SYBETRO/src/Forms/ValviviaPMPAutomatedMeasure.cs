@@ -50,6 +50,7 @@ namespace SYBETRO.Forms
 
 		BackgroundWorker _projectsLoader;
 		string _lastSelectedProject;
+		string _inputDirToLoad;
 
 		WaitForm _loadingProjectsMessage;
 		private ValviviaPMPAutomation _automationProcess;
@@ -66,6 +67,7 @@ namespace SYBETRO.Forms
 		private void LoadProjects()
 		{
 			_lastSelectedProject = SYBETROConfig.Default.ValviviaPmp.ValviviaPmpLastSelectedProject;
+			_inputDirToLoad = textBoxInputDir.Text;
 			_projectsLoader.RunWorkerAsync();
 			_loadingProjectsMessage = new WaitForm();
 			// ProjectsLoaded runs on the UI thread, which the modal loop of ShowDialog keeps
@@ -157,9 +159,9 @@ namespace SYBETRO.Forms
 			ProjectsDataBase readedProjects = null;
 			// With an empty input directory nothing is read from disk, and the merged list stays
 			// empty even if serialized data exists.
-			if (!string.IsNullOrEmpty(textBoxInputDir.Text))
+			if (!string.IsNullOrEmpty(_inputDirToLoad))
 			{
-				readedProjects = GatherWorkspacesAndProjects(textBoxInputDir.Text); // readed from hdd
+				readedProjects = GatherWorkspacesAndProjects(_inputDirToLoad); // readed from hdd
 			}
 			// firstly get serialized database...
 			var deserializedData = DeserializeProjects();
