@@ -51,7 +51,12 @@ namespace SYBETRO.Forms
         /// </summary>
         public void SaveSettings()
         {
-            SYBETROConfig.Default.Alignment.RpsPlaneRadius = Convert.ToDouble( txtRPSRadius.Text, NumberFormatInfo.InvariantInfo );
+            // With no valid value, the stored radius stays as it was.
+            double rpsRadius;
+            if ( double.TryParse( txtRPSRadius.Text, NumberStyles.Float | NumberStyles.AllowThousands, NumberFormatInfo.InvariantInfo, out rpsRadius ) )
+            {
+                SYBETROConfig.Default.Alignment.RpsPlaneRadius = rpsRadius;
+            }
 
             // With no value, the stored factor stays as it was.
             if ( this.txtSafetyFactor.Value.HasValue == true )
