@@ -115,8 +115,6 @@ namespace SYBETRO.Forms
         private void btnExport_Click(object sender, EventArgs e)
         {
             SYBETROConfig.Default.ExportConfigFile();
-            // Reloads the controls from the configuration once the export is done.
-            LoadSettings();
         }
 
         private void btnImport_Click(object sender, EventArgs e)
