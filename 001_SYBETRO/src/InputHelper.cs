@@ -94,8 +94,8 @@ namespace SYBETRO
       return "(*.csv)|*.csv|" +
              "(*.ins)|*.ins|" +
              "(*.sol)|*.sol|" + 
-             "(*.ftxt)|*.ftxt|" +
-             "(*.mes)|*.mes|" + 
+             "(*.zip)|*.zip|" +
+             "(*.eimport)|*.eimport|" + 
              "(*.xml)|*.xml|" +
              "All Files (*.*)|*.*";
     }
