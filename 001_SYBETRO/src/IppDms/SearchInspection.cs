@@ -97,6 +97,7 @@ namespace SYBETRO.IppDms
                     return;
                 }
 
+                _dmsInspections.Clear();
                 foreach (var ism in selectedInspections)
                 {
                     // Each selected record needs its plan looked up by number, version and change
