@@ -146,8 +146,8 @@ namespace SYBETRO
 
         /// <summary>
         /// This runs on the worker thread, and the ScanStateChanged and ProcessingMessage events
-        /// are raised from here, on that same thread. CancellationPending is never checked anywhere
-        /// in this method, so a cancel request does not stop a run that has already started.
+        /// are raised from here, on that same thread. CancellationPending is checked before each
+        /// scan import and before alignment, measuring and export, and a pending cancel ends the run.
         /// </summary>
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -165,8 +165,8 @@ namespace SYBETRO
             SetProcessingMessage("Opening project");
             Command.FileOpen_Project_In_Pwk(_project.Name, wsPath).Execute();
             PerformanceManager.Stop("Opening project");
-            // This switch is turned on after the project opens and only turned off again at line
-            // 260. If any step in between throws, the run ends without resetting it.
+            // This switch is turned on after the project opens and only turned off again after the
+            // export or when a cancel is honoured. If any step in between throws, the run ends without resetting it.
             Command.Custom("SYBETRO ENABLE_VALVIVIA_PMP_MEASURE ( 1 )").Execute();
             // Every scan is marked WAITING before the import starts, so listeners see the whole
             // queue at once.
@@ -194,6 +194,8 @@ namespace SYBETRO
 
             foreach (var scan in _project.Scans)
             {
+                if (CancelRequested(e))
+                    return;
                 ScanStateChange(scan, Scan.EState.PROCESSING);
 
                 // Each scan is imported in list order and moves through PROCESSING to COMPLETED. A
@@ -280,12 +282,16 @@ namespace SYBETRO
             }
 
 
+            if (CancelRequested(e))
+                return;
             SetProcessingMessage("RPS alignment");
             Base.AlignObject.Align(SYBETROConfig.Default.Alignment.RpsSafetyFactor, SYBETROConfig.Default.Alignment.Updateable);
 
             Command.WindowRefresh("Off", "Off").Execute();
             Command.TreeviewRefresh("Off").Execute();
 
+            if (CancelRequested(e))
+                return;
             SetProcessingMessage("Extract measure");
             Base.MeasureObject.Measure(SYBETROConfig.Default.Measurement.InspectionMode);
 
@@ -293,6 +299,8 @@ namespace SYBETRO
             Command.TreeviewRefresh("On").Execute();
 
 
+            if (CancelRequested(e))
+                return;
             PerformanceManager.Start("SYBETRO Export");
             SetProcessingMessage("Exporting result");
             Base.FileExportAny(file_path, Settings.Default.ValviviaPMPExportDmo ? EExportType.Type.FTXT_DMIS3D : EExportType.Type.FTXT_WS, false);
@@ -336,6 +344,20 @@ namespace SYBETRO
                 // Notify the worker thread that a cancel has been requested.
                 _backgroundWorker.CancelAsync();
             }
+        }
+
+        private bool CancelRequested(DoWorkEventArgs e)
+        {
+            if (!_backgroundWorker.CancellationPending)
+                return false;
+            e.Cancel = true;
+            foreach (var scan in _project.Scans)
+            {
+                if (scan.State == Scan.EState.WAITING)
+                    ScanStateChange(scan, Scan.EState.CANCELLED);
+            }
+            Command.Custom("SYBETRO ENABLE_VALVIVIA_PMP_MEASURE ( 0 )").Execute();
+            return true;
         }
 
         private void ScanStateChange(Scan scan, Scan.EState state)
