@@ -746,9 +746,9 @@ namespace SYBETRO.IO.Compilers
                     throw new ArgumentNullException("Could not compile line without reference object, line name: " + this.Obj.Name);
                 }
                 this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_TYPE]] = "LIN";
-                this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_Origin_X]] = nominal ? this.Obj.Origin.Nominal.x : this.Obj.Orientation.Measured.x;
-                this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_Origin_Y]] = nominal ? this.Obj.Origin.Nominal.y : this.Obj.Orientation.Measured.y;
-                this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_Origin_Z]] = nominal ? this.Obj.Origin.Nominal.z : this.Obj.Orientation.Measured.z;
+                this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_Origin_X]] = nominal ? this.Obj.Origin.Nominal.x : this.Obj.Origin.Measured.x;
+                this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_Origin_Y]] = nominal ? this.Obj.Origin.Nominal.y : this.Obj.Origin.Measured.y;
+                this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_Origin_Z]] = nominal ? this.Obj.Origin.Nominal.z : this.Obj.Origin.Measured.z;
                 this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_MainAxis_X]] = nominal ? this.Obj.Orientation.Nominal.i : this.Obj.Orientation.Measured.i;
                 this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_MainAxis_Y]] = nominal ? this.Obj.Orientation.Nominal.j : this.Obj.Orientation.Measured.j;
                 this.Csv[this.Compiler.ColMan[EIxvivanColumn.TYPE.IPE_MainAxis_Z]] = nominal ? this.Obj.Orientation.Nominal.k : this.Obj.Orientation.Measured.k;
