@@ -672,10 +672,10 @@ namespace SYBETRO.IO.Compilers
         {
             var postfix = obj.GetCPVal(ObjectCustomProperties.IxvivanPostfix);
             // The postfix is removed only when the name ends with it, ignoring case. LastIndexOf
-            // is case-sensitive, so a differently cased postfix gives -1 and Remove throws.
+            // uses the same comparison, so a differently cased postfix is found and removed too.
             if(!string.IsNullOrEmpty(postfix) && obj.Name.EndsWith(postfix,StringComparison.InvariantCultureIgnoreCase))
             {
-                var postfixIndex = obj.Name.LastIndexOf(postfix);
+                var postfixIndex = obj.Name.LastIndexOf(postfix, StringComparison.InvariantCultureIgnoreCase);
                 return obj.Name.Remove(postfixIndex);
             }
             return obj.Name;
