@@ -114,11 +114,7 @@ namespace SYBETRO.IO.FlexText
     public class AttrNennmass : Attribute {
         public AttrNennmass(string id, string name, Type t) : base(id, name, t, false) { }
         public override string Compile(AttrData data) {
-            var measured = data.Dim.Measured;
-            if (measured.Equals(Double.MaxValue))
-                throw new SYBETRO.IO.Compilers.ObjectNotMeasuredException("Object was not measured: " + data.Name);
-            var mul = data.Multiplier.HasValue ? data.Multiplier.GetValueOrDefault() : 1.0;
-            return ((measured - data.Dim.Nominal)*mul).ToSafeStr("F4");
+            return data.Dim.Nominal.ToSafeStr("F4");
         }
     }
 
