@@ -291,10 +291,10 @@ namespace SYBETRO.IO.IppDms
             }
 
             /// <summary>
-            /// These flags report true, yet the inspected read and write methods throw, so any
-            /// caller relying on the flags will hit NotSupportedException.
+            /// HasInspectedMapping reports false, because the inspected read and write methods
+            /// throw NotSupportedException.
             /// </summary>
-            public bool HasInspectedMapping { get; } = true;
+            public bool HasInspectedMapping { get; } = false;
             public bool HasIpeToPwMapping { get; } = true;
         }
     }
