@@ -498,10 +498,10 @@ namespace SYBETRO.IO.IppDms
 
                 if (!string.IsNullOrEmpty(combinedString))
                 {
-                    // Splitting on "_" takes the first three fields and only the fourth as the
+                    // Splitting on "_" takes the first three fields and the remaining text as the
                     // description, so "58_989_08_1000950_1" gives 58/989/08 and description
-                    // "1000950".
-                    string[] parts = combinedString.Split('_');
+                    // "1000950_1".
+                    string[] parts = combinedString.Split(new[] { '_' }, 4);
                     if (parts.Length >= 3)
                     {
                         referenceNumber = parts[0];
