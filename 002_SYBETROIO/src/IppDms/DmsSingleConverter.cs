@@ -453,10 +453,6 @@ namespace SYBETRO.IO.IppDms
         {
           if (geo.MaterialThicknessSpecified)
           {
-            // Reversing the direction undoes a forward move with the same thickness, so nominal
-            // values read back out to IPE return to their unshifted position.
-            if (backward)
-              materialMoveDirection *= -1;
             var thickness = geo.MaterialThickness;
             if (surfaceNormalDirection != null && !surfaceNormalDirection.IsZero())
             {
@@ -476,6 +472,10 @@ namespace SYBETRO.IO.IppDms
             // Normalizing mutates the passed direction vector in place, and the move length is
             // then exactly the computed thickness; origin is shifted in place too, so the caller's
             // vector carries the result.
+            // Reversing the direction undoes a forward move with the same thickness, so nominal
+            // values read back out to IPE return to their unshifted position.
+            if (backward)
+              materialMoveDirection *= -1;
             materialMoveDirection.Normalize();
             origin.Move(materialMoveDirection, thickness);
           }
@@ -535,9 +535,9 @@ namespace SYBETRO.IO.IppDms
       {
         if (!HasInspectedMapping) throw new Exception("Mapping has no Inspected relation!");
 
-        // The custom property value is converted with Convert.ChangeType, which uses the current
-        // culture; WriteToPw below formats with the invariant culture.
-        TDmsProperty value = (TDmsProperty)(Convert.ChangeType(pwObject.GetCPVal(CustomProperty), typeof(TDmsProperty)));
+        // The custom property value is converted with Convert.ChangeType using the invariant
+        // culture, matching the formatting in WriteToPw below.
+        TDmsProperty value = (TDmsProperty)(Convert.ChangeType(pwObject.GetCPVal(CustomProperty), typeof(TDmsProperty), CultureInfo.InvariantCulture));
         _inspectedIpeProp.SetValue(inspectedIpeObject, value);
         if (_inspectedIpeProp.PropertyInfo.PropertyType != typeof(string))
         {
@@ -550,7 +550,7 @@ namespace SYBETRO.IO.IppDms
         // A custom property that is not set leaves the IPE property unspecified.
         if (string.IsNullOrEmpty(pwObject.GetCPVal(CustomProperty)))
           return;
-        TDmsProperty value = (TDmsProperty)(Convert.ChangeType(pwObject.GetCPVal(CustomProperty), typeof(TDmsProperty)));
+        TDmsProperty value = (TDmsProperty)(Convert.ChangeType(pwObject.GetCPVal(CustomProperty), typeof(TDmsProperty), CultureInfo.InvariantCulture));
         _ipeProp.SetValue(ipeObject, value);
         if (_ipeProp.PropertyInfo.PropertyType != typeof(string))
         {
