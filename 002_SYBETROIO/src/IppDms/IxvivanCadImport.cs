@@ -85,11 +85,10 @@ namespace SYBETRO.IO.IppDms
             var file = File.CreateText(tmpFile);
             file.WriteLine("VERSION\t=\t1");
             file.WriteLine("MATRIX\t= ");
-            // string.Format uses the current culture, so the decimal separator follows the machine
-            // locale.
-            file.WriteLine(string.Format("{0} {1} {2} {3} ", trafo.A11, trafo.A12, trafo.A13, trafo.DeltaX));
-            file.WriteLine(string.Format("{0} {1} {2} {3} ", trafo.A21, trafo.A22, trafo.A23, trafo.DeltaY));
-            file.WriteLine(string.Format("{0} {1} {2} {3} ", trafo.A31, trafo.A32, trafo.A33, trafo.DeltaZ));
+            // string.Format uses the invariant culture, so the decimal separator is always a point.
+            file.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2} {3} ", trafo.A11, trafo.A12, trafo.A13, trafo.DeltaX));
+            file.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2} {3} ", trafo.A21, trafo.A22, trafo.A23, trafo.DeltaY));
+            file.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2} {3} ", trafo.A31, trafo.A32, trafo.A33, trafo.DeltaZ));
             file.WriteLine("0 0 0 1");
             file.Flush();
             file.Close();
