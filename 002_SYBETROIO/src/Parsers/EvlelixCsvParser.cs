@@ -165,7 +165,7 @@ namespace SYBETRO.IO.Parsers
 
                         // Sub-object names are renamed first, so mirror objects built later refer
                         // to the L/R-suffixed names.
-                        if (!subObj.Name.EndsWith("L") && !subObj.Name.EndsWith("R"))
+                        if (addObj != null && !subObj.Name.EndsWith("L") && !subObj.Name.EndsWith("R"))
                         {
                             var newSubObjName = GetEvlelixModifiedName(addObj);
                             if (!newSubObjName.Equals(subObj.Name))
