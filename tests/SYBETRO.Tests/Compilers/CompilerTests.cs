@@ -106,15 +106,15 @@ namespace SYBETRO.Tests.Compilers
         public void FlexTextWritesHeaderAndOneLinePerValue()
         {
             FlexTextCatalogConfig.SYBETROAllUsersDir = Path.GetTempPath();
-            FlexTextCompiler.ParseFlexTextSettings("$0006;ABC;", "#POINT;Extension;$0001;$2110;$2111;$2543;", out var header, out var data);
+            FlexTextCompiler.ParseFlexTextSettings("$0006;ABC;", "#POINT;Extension;$0001;$2110;$2111;$2543;$2101;", out var header, out var data);
 
             var lines = HostFeatures.Export(new FlexTextCompiler(header, data, null), HostFeatures.Recover());
 
             Assert.Equal("$0006:ABC", lines[0]);
-            Assert.Equal("#POINT: Extension: $0001: $2110: $2111: $2543: ", lines[2]);
-            Assert.Contains("L0001:D:0.0200:-0.1000:0.1000:100.0000:", lines);
-            Assert.Contains("L0001:X:0.1000:-0.5000:0.5000:100.0000:", lines);
-            Assert.Contains("L0012:B:0.2000:-0.5000:0.5000:5.0000:", lines);
+            Assert.Equal("#POINT: Extension: $0001: $2110: $2111: $2543: $2101: ", lines[2]);
+            Assert.Contains("L0001:D:0.0200:-0.1000:0.1000:100.0000:8.0000:", lines);
+            Assert.Contains("L0001:X:0.1000:-0.5000:0.5000:100.0000:100.0000:", lines);
+            Assert.Contains("L0012:B:0.2000:-0.5000:0.5000:5.0000:3.0000:", lines);
             Assert.Contains("; Error exporting - L0003", lines);
         }
 
@@ -129,6 +129,30 @@ namespace SYBETRO.Tests.Compilers
 
             Assert.Contains(HostFeatures.Export(new EvlelixCsvCompiler("", null), data), l => l.StartsWith("BPT,L0030,1,2,3,1,0,0,ROUND,"));
             Assert.Contains(HostFeatures.Export(new IxvivanCsvCompiler(false, null, "S"), data), l => l.StartsWith(",,,L0030,,KPT,1,2,3,"));
+        }
+
+        [Fact]
+        public void IxvivanCsvWritesTheMeasuredOriginOfALine()
+        {
+            var data = HostFeatures.Recover();
+            var line = data.GetOrCreateLine("L0031");
+            line.Origin.Nominal = new Vec3D(1, 2, 3);
+            line.Origin.Measured = new Vec3D(1.5, 2, 3);
+            line.Orientation.Nominal = line.Orientation.Measured = new Vec3D(0, 0, 1);
+            line.Length.Nominal = line.Length.Measured = 10;
+            line.RegisterSubObject("L0001");
+            line.RegisterSubObject("L0004");
+            CPolyWorksBase.EnableJt = true;
+            try
+            {
+                var rows = HostFeatures.Export(new IxvivanCsvCompiler(false, null, "S"), data);
+
+                Assert.Contains(rows, r => r.StartsWith(",,,L0031,,LIN,1.5,2,3,0,0,1,"));
+            }
+            finally
+            {
+                CPolyWorksBase.EnableJt = false;
+            }
         }
     }
 }

@@ -110,11 +110,12 @@ namespace SYBETRO.Tests.Forms
 
         /// <summary>
         /// The Flex-Text header dialog's OK keeps it open while a value does not suit its
-        /// attribute, and saves the header once it does.
+        /// attribute, and saves the header once it does, an untouched expression as written.
         /// </summary>
         [Fact]
         public void FlexTextHeaderDialogRefusesInvalidValueAndSavesValidOne()
         {
+            SYBETROConfig.Default.ExportFlexText.FlexTextHeader = "$0006;$(DateTime:yyyy);$0850;;";
             using (var dialog = new ExportFlexTextForm(false))
             {
                 dialog.Show();
@@ -129,6 +130,7 @@ namespace SYBETRO.Tests.Forms
                 ok.PerformClick();
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 Assert.Contains("$0850;3;", SYBETROConfig.Default.ExportFlexText.FlexTextHeader);
+                Assert.Contains("$0006;$(DateTime:yyyy);", SYBETROConfig.Default.ExportFlexText.FlexTextHeader);
             }
         }
 
