@@ -67,9 +67,9 @@ namespace SYBETRO
             object sender,
             RoutedEventArgs e)
         {
-            // With IsInternalIdSet true, an empty ID box only shows a message and nothing
+            // With HasNoInternalId true, an empty ID box only shows a message and nothing
             // connects. Otherwise the device is disconnected.
-            if (BrinerenDevice.IsInternalIdSet)
+            if (BrinerenDevice.HasNoInternalId)
             {
                 if (string.IsNullOrEmpty(TextBoxId.Text))
                 {

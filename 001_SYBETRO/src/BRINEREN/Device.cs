@@ -175,7 +175,7 @@ namespace SYBETRO.BRINEREN
             }
         }
 
-        public bool IsInternalIdSet => mDevice.DeviceId == -1;
+        public bool HasNoInternalId => mDevice.DeviceId == -1;
 
         public int InternalId => mDevice.DeviceId;
 
