@@ -24,7 +24,7 @@ namespace SYBETRO.Tests.Plugin
         /// </summary>
         private static T LoadWithShipped<T>(string folder, string dir, Func<T> load)
         {
-            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "001_SYBETRO", "AllUsers", folder)))
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "SYBETRO", "AllUsers", folder)))
                 File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
             var culture = CultureInfo.CurrentUICulture;
             CultureInfo.CurrentUICulture = new CultureInfo("de");
