@@ -41,8 +41,8 @@ namespace SYBETRO.IO.Compilers
                 StringBuilder res = new StringBuilder();
 
                 res.AppendNotEmptyLine(TryToCompileGeneralComment(obj));
-                res.AppendNotEmptyLine(TryToCompileEinzelteilkennung(obj));
                 res.AppendNotEmptyLine(TryToCompileMessregionskennung(obj));
+                res.AppendNotEmptyLine(TryToCompileEinzelteilkennung(obj));
                 res.AppendNotEmptyLine(TryToCompileBereichskennung(obj));
                 res.AppendNotEmptyLine(TryToCompileFeatureComment(obj));
 
@@ -55,7 +55,7 @@ namespace SYBETRO.IO.Compilers
                 // and between objects of different types.
                 return CompareAndGet(ref Compiler.CurrGeneralComment, obj.GetCPVal(ObjectCustomProperties.IxvivanGeneralComment));
             }
-            private string TryToCompileEinzelteilkennung(IPwObject obj)
+            private string TryToCompileMessregionskennung(IPwObject obj)
             {
                 return CompareAndGet(ref Compiler.CurrMessregionskennung, obj.GetCPVal(ObjectCustomProperties.IxvivanMessregionsKennung));
             }
@@ -63,7 +63,7 @@ namespace SYBETRO.IO.Compilers
             {
                 return CompareAndGet(ref Compiler.CurrBereichskennung, obj.GetCPVal(ObjectCustomProperties.IxvivanBereichsKennung));
             }
-            private string TryToCompileMessregionskennung(IPwObject obj)
+            private string TryToCompileEinzelteilkennung(IPwObject obj)
             {
                 return CompareAndGet(ref Compiler.CurrEinzelteilkennung, obj.GetCPVal(ObjectCustomProperties.IxvivanSnr));
             }
