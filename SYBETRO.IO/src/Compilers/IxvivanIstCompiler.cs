@@ -493,7 +493,7 @@ namespace SYBETRO.IO.Compilers
         #endregion ObjectCompilers
 
         #region Comparer
-        private class myComparer : IComparer<IPwObject>
+        private class IxvivanIndexComparer : IComparer<IPwObject>
         {
             #region Implementation of IComparer<in IPwObject>
 
@@ -609,10 +609,10 @@ namespace SYBETRO.IO.Compilers
         {
             // Sorting by index before the base compiles objects is what makes the change-only
             // comment lines in CompareAndGet come out in index order.
-            var myComparer = new myComparer();
+            var comparer = new IxvivanIndexComparer();
             // The project's object list is sorted in place, so callers see the new order
             // afterwards.
-            data.PwObjects.Sort(myComparer);
+            data.PwObjects.Sort(comparer);
             return base.CompileObjectsPart(data);
         }
 
