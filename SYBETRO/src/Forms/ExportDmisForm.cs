@@ -169,9 +169,9 @@ namespace SYBETRO.Forms
             // The header-mode combo is filled from the tab titles in tab order, so its index, the
             // tab index and the EDmisHeaderMode value must stay aligned; SaveSettings casts the
             // combo index straight to the mode and LoadSettings uses the mode as both indexes.
-            for (var pglf = 0; pglf < tabDMIS.TabPages.Count; pglf++)
+            for (var pageIndex = 0; pageIndex < tabDMIS.TabPages.Count; pageIndex++)
             {
-                comboBoxExportHeader.Items.Add(tabDMIS.TabPages[pglf].Text);
+                comboBoxExportHeader.Items.Add(tabDMIS.TabPages[pageIndex].Text);
             }
             // Settings are loaded after the custom tab is built and the combo is filled, because
             // LoadSettings selects by index in that combo and names a template in
