@@ -359,20 +359,20 @@ namespace SYBETRO.IO.Parsers
 
             var pos = ParseOrigin(str);
             var norm = ParseMainAxis(str);
-            // Characteristic 1 holds the diameter here, although the local is called width.
-            var width = SYBETROTools.S2D(GetVal(str, EIxvivanColumn.TYPE.IPE_Characteristic_1));
+            // Characteristic 1 holds the diameter here.
+            var diameter = SYBETROTools.S2D(GetVal(str, EIxvivanColumn.TYPE.IPE_Characteristic_1));
 
             if (IsNominal(str))
             {
                 obj.Position.Nominal = pos;
                 obj.Normal.Nominal = norm;
-                obj.Diameter.Nominal = width;
+                obj.Diameter.Nominal = diameter;
             }
             else
             {
                 obj.Position.Measured = pos;
                 obj.Normal.Measured = norm;
-                obj.Diameter.Measured = width;
+                obj.Diameter.Measured = diameter;
             }
 
             // Tolerances are written for nominal and measured rows alike, so the later row of a
