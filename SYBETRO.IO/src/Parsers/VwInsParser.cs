@@ -844,27 +844,27 @@ namespace SYBETRO.IO.Parsers
 			{
 				//Text
 				List<string> lstText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				string tolStrD = (string)alfeat[cntText + 7];
-				List<string> tolValuesD = new List<string>(tolStrD.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				string diameterLine = (string)alfeat[cntText + 7];
+				List<string> diameterValues = new List<string>(diameterLine.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				// The three lines at cntText+4..+6 are read as one line per axis: the first
 				// carries its coordinate in column 2, the second and third in column 1, which is
 				// why X differs from Y and Z.
-				Vec3D pos = new Vec3D(nomValues[X], lowTolValues[Y], uppTolValues[Z]);
-				Vec3D dir = new Vec3D(nomValues[I], lowTolValues[J], uppTolValues[K]);
+				Vec3D pos = new Vec3D(xValues[X], yValues[Y], zValues[Z]);
+				Vec3D dir = new Vec3D(xValues[I], yValues[J], zValues[K]);
 
 				// A diameter line of two characters or less is taken as no diameter and yields 0,
 				// which sends the feature to the point branch below.
-				CDim tolD = tolStrD.Trim().Length > 2 ? new CDim(tolValuesD[1]) : new CDim(0.0);
+				CDim diameter = diameterLine.Trim().Length > 2 ? new CDim(diameterValues[1]) : new CDim(0.0);
 
 				// A diameter of 0 or double.MaxValue is not accepted as a circle; the feature is
 				// stored as a plain point instead.
-				if (tolD.d != 0 && tolD.d != double.MaxValue)
+				if (diameter.d != 0 && diameter.d != double.MaxValue)
 				{
 					var c = this.DataStorage.GetOrCreateCircle(Name);
-					c.Diameter.Nominal = tolD.d; c.Position.Nominal = pos;
+					c.Diameter.Nominal = diameter.d; c.Position.Nominal = pos;
 					c.Normal.Nominal = dir;
 					// A tolerance that does not parse leaves the feature with whatever tolerances
 					// were set before the failing column.
@@ -873,18 +873,18 @@ namespace SYBETRO.IO.Parsers
 						// Lower tolerances per axis: column 5 of the x line, column 4 of the y and
 						// z lines; upper tolerances are one column further right. Missing columns
 						// give 0.
-						Vec3D tolA = new Vec3D(nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0,
-							lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0,
-							uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0);
-						Vec3D tolB = new Vec3D(nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0,
-							lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0,
-							uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0);
+						Vec3D tolA = new Vec3D(xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0,
+							yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0,
+							zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0);
+						Vec3D tolB = new Vec3D(xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0,
+							yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0,
+							zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0);
 						c.Position.Tolerance = new PWObjects.Attributes.Dimension3dTolerance(tolA, tolB);
 
 						// Columns 2 and 3 of the diameter line hold its lower and upper tolerance;
 						// column 1 is the nominal.
-						c.Diameter.Tolerance = new PWObjects.Attributes.DimensionTolerance(tolValuesD.Count > 2 ? SYBETROTools.S2D(tolValuesD[2]) : 0,
-							tolValuesD.Count > 3 ? SYBETROTools.S2D(tolValuesD[3]) : 0);
+						c.Diameter.Tolerance = new PWObjects.Attributes.DimensionTolerance(diameterValues.Count > 2 ? SYBETROTools.S2D(diameterValues[2]) : 0,
+							diameterValues.Count > 3 ? SYBETROTools.S2D(diameterValues[3]) : 0);
 					}//try
 					catch
 					{
@@ -925,11 +925,11 @@ namespace SYBETRO.IO.Parsers
 				// Plain points read the same per-axis line layout as circles but without a
 				// diameter line.
 				List<string> lstText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 
-				Vec3D pos = new Vec3D(nomValues[X], lowTolValues[Y], uppTolValues[Z]);
+				Vec3D pos = new Vec3D(xValues[X], yValues[Y], zValues[Z]);
 
 				var c = DataStorage.GetOrCreatePoint(Name);	//Dimensions
 				c.Position.Nominal = pos;
@@ -942,12 +942,12 @@ namespace SYBETRO.IO.Parsers
 
 				try	//Tolerances
 				{
-					c.Position.Tolerance.Lower.x = nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0;
-					c.Position.Tolerance.Upper.x = nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0;
-					c.Position.Tolerance.Lower.y = lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0;
-					c.Position.Tolerance.Upper.y = lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0;
-					c.Position.Tolerance.Lower.z = uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0;
-					c.Position.Tolerance.Upper.z = uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0;
+					c.Position.Tolerance.Lower.x = xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0;
+					c.Position.Tolerance.Upper.x = xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0;
+					c.Position.Tolerance.Lower.y = yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0;
+					c.Position.Tolerance.Upper.y = yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0;
+					c.Position.Tolerance.Lower.z = zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0;
+					c.Position.Tolerance.Upper.z = zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0;
 				}//try
 				catch
 				{
@@ -981,15 +981,15 @@ namespace SYBETRO.IO.Parsers
 
 				List<string> lstText = new List<string>();
 				lstText.AddRange(txt.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> nomValues = new List<string>(((string)alfeat[cntText + 3]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTol = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTol = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> xValues = new List<string>(((string)alfeat[cntText + 3]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				List<string> nomElv = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 
 				// The plane centroid uses the same per-axis columns as the other features; the
 				// normal uses columns 4 and 3.
-				Vec3D pos = new Vec3D(nomValues[X], lowTol[Y], uppTol[Z]);
-				Vec3D norm = new Vec3D(nomValues[I], lowTol[J], uppTol[K]);
+				Vec3D pos = new Vec3D(xValues[X], yValues[Y], zValues[Z]);
+				Vec3D norm = new Vec3D(xValues[I], yValues[J], zValues[K]);
 				var pLn = DataStorage.GetOrCreatePlane(Name);
 				pLn.Centroid.Nominal = pos;
 				pLn.Normal.Nominal = norm;
@@ -1001,12 +1001,12 @@ namespace SYBETRO.IO.Parsers
 
 				try	//maybe bad nominal value
 				{
-					pLn.Centroid.Tolerance.Lower.x = nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0;
-					pLn.Centroid.Tolerance.Upper.x = nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0;
-					pLn.Centroid.Tolerance.Lower.y = lowTol.Count > 4 ? SYBETROTools.S2D(lowTol[4]) : 0;
-					pLn.Centroid.Tolerance.Upper.y = lowTol.Count > 5 ? SYBETROTools.S2D(lowTol[5]) : 0;
-					pLn.Centroid.Tolerance.Lower.z = uppTol.Count > 4 ? SYBETROTools.S2D(uppTol[4]) : 0;
-					pLn.Centroid.Tolerance.Upper.z = uppTol.Count > 5 ? SYBETROTools.S2D(uppTol[5]) : 0;
+					pLn.Centroid.Tolerance.Lower.x = xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0;
+					pLn.Centroid.Tolerance.Upper.x = xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0;
+					pLn.Centroid.Tolerance.Lower.y = yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0;
+					pLn.Centroid.Tolerance.Upper.y = yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0;
+					pLn.Centroid.Tolerance.Lower.z = zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0;
+					pLn.Centroid.Tolerance.Upper.z = zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0;
 				}//try
 				catch
 				{
@@ -1031,12 +1031,12 @@ namespace SYBETRO.IO.Parsers
 		{
 			try
 			{
-				List<string> nomValues = new List<string>(((string)alfeat[cntText + 3]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTol = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTol = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> xValues = new List<string>(((string)alfeat[cntText + 3]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				List<string> nomElv = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(nomValues[X], lowTol[Y], uppTol[Z]);
-				Vec3D dir = new Vec3D(nomValues[I], lowTol[J], uppTol[K]);
+				Vec3D pos = new Vec3D(xValues[X], yValues[Y], zValues[Z]);
+				Vec3D dir = new Vec3D(xValues[I], yValues[J], zValues[K]);
 				// The height direction is always set to the zero vector; only normal and centroid
 				// come from the file.
 				Vec3D up = new Vec3D(0, 0, 0);
@@ -1067,21 +1067,21 @@ namespace SYBETRO.IO.Parsers
 			try
 			{
 				List<string> lstText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				string tolStrD = (string)alfeat[cntText + 7];
-				List<string> tolValuesD = new List<string>(tolStrD.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(nomValues[X], lowTolValues[Y], uppTolValues[Z]);
-				Vec3D dir = new Vec3D(nomValues[I], lowTolValues[J], uppTolValues[K]);
-				CDim tolD = tolStrD.Trim().Length > 2 ? new CDim(tolValuesD[1]) : new CDim(0.0);
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				string diameterLine = (string)alfeat[cntText + 7];
+				List<string> diameterValues = new List<string>(diameterLine.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				Vec3D pos = new Vec3D(xValues[X], yValues[Y], zValues[Z]);
+				Vec3D dir = new Vec3D(xValues[I], yValues[J], zValues[K]);
+				CDim diameter = diameterLine.Trim().Length > 2 ? new CDim(diameterValues[1]) : new CDim(0.0);
 				//might be bad text
 				if (dir.i != double.MaxValue && dir.j != double.MaxValue && dir.k != double.MaxValue)
 				{
-					if (tolStrD.Trim() != "N:")
+					if (diameterLine.Trim() != "N:")
 					{
 						// Half of the parsed value is stored into the diameter.
-						D = tolD.d / 2;
+						D = diameter.d / 2;
 					}//if N:
 					var c = DataStorage.GetOrCreateSphere(Name);
 					c.Position.Nominal = pos;
@@ -1095,16 +1095,16 @@ namespace SYBETRO.IO.Parsers
 					try	//might cause crash with bad value in nom
 					{
 						//Toleranz Position
-						c.Position.Tolerance.Lower.x = nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0;
-						c.Position.Tolerance.Upper.x = nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0;
-						c.Position.Tolerance.Lower.y = lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0;
-						c.Position.Tolerance.Upper.y = lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0;
-						c.Position.Tolerance.Lower.z = uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0;
-						c.Position.Tolerance.Upper.z = uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0;
+						c.Position.Tolerance.Lower.x = xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0;
+						c.Position.Tolerance.Upper.x = xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0;
+						c.Position.Tolerance.Lower.y = yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0;
+						c.Position.Tolerance.Upper.y = yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0;
+						c.Position.Tolerance.Lower.z = zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0;
+						c.Position.Tolerance.Upper.z = zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0;
 						//Toleranz Diameter
 						c.Diameter.Tolerance = new PWObjects.Attributes.DimensionTolerance(
-							tolValuesD.Count > 2 ? SYBETROTools.S2D(tolValuesD[2]) : 0,
-							tolValuesD.Count > 3 ? SYBETROTools.S2D(tolValuesD[3]) : 0);
+							diameterValues.Count > 2 ? SYBETROTools.S2D(diameterValues[2]) : 0,
+							diameterValues.Count > 3 ? SYBETROTools.S2D(diameterValues[3]) : 0);
 					}//try
 					catch
 					{
@@ -1145,15 +1145,15 @@ namespace SYBETRO.IO.Parsers
 			{
 				//Text
 				List<string> lstText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				string dValues = (string)alfeat[cntText + 7];
 				List<string> strD = new List<string>(dValues.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				// Cylinders parse through S2D before building the vector, unlike circles which
 				// pass the strings on.
-				Vec3D pos = new Vec3D(SYBETROTools.S2D(nomValues[X]), SYBETROTools.S2D(lowTolValues[Y]), SYBETROTools.S2D(uppTolValues[Z]));
-				Vec3D dir = new Vec3D(SYBETROTools.S2D(nomValues[I]), SYBETROTools.S2D(lowTolValues[J]), SYBETROTools.S2D(uppTolValues[K]));
+				Vec3D pos = new Vec3D(SYBETROTools.S2D(xValues[X]), SYBETROTools.S2D(yValues[Y]), SYBETROTools.S2D(zValues[Z]));
+				Vec3D dir = new Vec3D(SYBETROTools.S2D(xValues[I]), SYBETROTools.S2D(yValues[J]), SYBETROTools.S2D(zValues[K]));
 				if (dValues.Trim() != "N:")
 				{
 					encodeVWParams(strD[0], out D, out H);
@@ -1168,12 +1168,12 @@ namespace SYBETRO.IO.Parsers
 				}//if
 				try
 				{
-					c.Position.Tolerance.Lower.x = nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0;
-					c.Position.Tolerance.Upper.x = nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0;
-					c.Position.Tolerance.Lower.y = lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0;
-					c.Position.Tolerance.Upper.y = lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0;
-					c.Position.Tolerance.Lower.z = uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0;
-					c.Position.Tolerance.Upper.z = uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0;
+					c.Position.Tolerance.Lower.x = xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0;
+					c.Position.Tolerance.Upper.x = xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0;
+					c.Position.Tolerance.Lower.y = yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0;
+					c.Position.Tolerance.Upper.y = yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0;
+					c.Position.Tolerance.Lower.z = zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0;
+					c.Position.Tolerance.Upper.z = zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0;
 					c.Diameter.Tolerance = new PWObjects.Attributes.DimensionTolerance(
 						strD.Count > 2 ? SYBETROTools.S2D(strD[2]) : 0,
 						strD.Count > 3 ? SYBETROTools.S2D(strD[3]) : 0);
@@ -1208,13 +1208,13 @@ namespace SYBETRO.IO.Parsers
 			try
 			{
 				List<string> lstText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				string dValues = (string)alfeat[cntText + 7];
 				List<string> strD = new List<string>(dValues.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(SYBETROTools.S2D(nomValues[X]), SYBETROTools.S2D(lowTolValues[Y]), SYBETROTools.S2D(uppTolValues[Z]));
-				Vec3D dir = new Vec3D(SYBETROTools.S2D(nomValues[I]), SYBETROTools.S2D(lowTolValues[J]), SYBETROTools.S2D(uppTolValues[K]));
+				Vec3D pos = new Vec3D(SYBETROTools.S2D(xValues[X]), SYBETROTools.S2D(yValues[Y]), SYBETROTools.S2D(zValues[Z]));
+				Vec3D dir = new Vec3D(SYBETROTools.S2D(xValues[I]), SYBETROTools.S2D(yValues[J]), SYBETROTools.S2D(zValues[K]));
 				if (dValues.Trim() != "N:")
 				{
 					encodeVWParams(strD[0], out A, out D, out H);
@@ -1234,12 +1234,12 @@ namespace SYBETRO.IO.Parsers
 				}//if
 				try	//maybe outside of range
 				{
-					c.MidPoint.Tolerance.Lower.x = nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0;
-					c.MidPoint.Tolerance.Upper.x = nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0;
-					c.MidPoint.Tolerance.Lower.y = lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0;
-					c.MidPoint.Tolerance.Upper.y = lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0;
-					c.MidPoint.Tolerance.Lower.z = uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0;
-					c.MidPoint.Tolerance.Upper.z = uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0;
+					c.MidPoint.Tolerance.Lower.x = xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0;
+					c.MidPoint.Tolerance.Upper.x = xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0;
+					c.MidPoint.Tolerance.Lower.y = yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0;
+					c.MidPoint.Tolerance.Upper.y = yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0;
+					c.MidPoint.Tolerance.Lower.z = zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0;
+					c.MidPoint.Tolerance.Upper.z = zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0;
 				}//try
 				catch
 				{
@@ -1268,13 +1268,13 @@ namespace SYBETRO.IO.Parsers
 			try
 			{
 				List<string> strText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				string dValues = (string)alfeat[cntText + 7];
 				List<string> strD = new List<string>(dValues.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(nomValues[X], lowTolValues[Y], uppTolValues[Z]);
-				Vec3D dir = new Vec3D(nomValues[I], lowTolValues[J], uppTolValues[K]);
+				Vec3D pos = new Vec3D(xValues[X], yValues[Y], zValues[Z]);
+				Vec3D dir = new Vec3D(xValues[I], yValues[J], zValues[K]);
 				// Columns 9..24 of the parameter line must hold the size; if they are blank only a
 				// point is created. The line must be at least 25 characters long for this check.
 				if (dValues.Substring(9, 16).Trim() == String.Empty)
@@ -1304,12 +1304,12 @@ namespace SYBETRO.IO.Parsers
 							try
 							{
 								//Toleranz Position
-								Vec3D tolA = new Vec3D(nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0,
-									lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0,
-									uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0);
-								Vec3D tolB = new Vec3D(nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0,
-									lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0,
-									uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0);
+								Vec3D tolA = new Vec3D(xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0,
+									yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0,
+									zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0);
+								Vec3D tolB = new Vec3D(xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0,
+									yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0,
+									zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0);
 								c.Position.Tolerance = new PWObjects.Attributes.Dimension3dTolerance(tolA, tolB);
 								// Length and width take the same tolerance columns 1 and 2 of the
 								// parameter line.
@@ -1355,13 +1355,13 @@ namespace SYBETRO.IO.Parsers
 			try
 			{
 				List<string> strText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				string dValues = (string)alfeat[cntText + 7];
 				List<string> strD = new List<string>(dValues.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(SYBETROTools.S2D(nomValues[X]), SYBETROTools.S2D(lowTolValues[Y]), SYBETROTools.S2D(uppTolValues[Z]));
-				Vec3D dir = new Vec3D(SYBETROTools.S2D(nomValues[I]), SYBETROTools.S2D(lowTolValues[J]), SYBETROTools.S2D(uppTolValues[K]));
+				Vec3D pos = new Vec3D(SYBETROTools.S2D(xValues[X]), SYBETROTools.S2D(yValues[Y]), SYBETROTools.S2D(zValues[Z]));
+				Vec3D dir = new Vec3D(SYBETROTools.S2D(xValues[I]), SYBETROTools.S2D(yValues[J]), SYBETROTools.S2D(zValues[K]));
 				// Like slots, a blank size field gives a point; unlike slots no validity check is
 				// made before creating the rectangle.
 				if (dValues.Substring(9, 16).Trim() == String.Empty)
@@ -1385,12 +1385,12 @@ namespace SYBETRO.IO.Parsers
 					try
 					{
 						//Toleranz Position
-						Vec3D tolA = new Vec3D(nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0,
-							lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0,
-							uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0);
-						Vec3D tolB = new Vec3D(nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0,
-							lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0,
-							uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0);
+						Vec3D tolA = new Vec3D(xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0,
+							yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0,
+							zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0);
+						Vec3D tolB = new Vec3D(xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0,
+							yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0,
+							zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0);
 						c.Position.Tolerance = new PWObjects.Attributes.Dimension3dTolerance(tolA, tolB);
 						c.Length.Tolerance = new PWObjects.Attributes.DimensionTolerance(strD.Count > 1 ? SYBETROTools.S2D(strD[1]) : 0,
 							strD.Count > 2 ? SYBETROTools.S2D(strD[2]) : 0);
@@ -1432,13 +1432,13 @@ namespace SYBETRO.IO.Parsers
 			try
 			{
 				List<string> strText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				string dValues = (string)alfeat[cntText + 7];
 				List<string> strD = new List<string>(dValues.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(SYBETROTools.S2D(nomValues[X]), SYBETROTools.S2D(lowTolValues[Y]), SYBETROTools.S2D(uppTolValues[Z]));
-				Vec3D dir = new Vec3D(SYBETROTools.S2D(nomValues[I]), SYBETROTools.S2D(lowTolValues[J]), SYBETROTools.S2D(uppTolValues[K]));
+				Vec3D pos = new Vec3D(SYBETROTools.S2D(xValues[X]), SYBETROTools.S2D(yValues[Y]), SYBETROTools.S2D(zValues[Z]));
+				Vec3D dir = new Vec3D(SYBETROTools.S2D(xValues[I]), SYBETROTools.S2D(yValues[J]), SYBETROTools.S2D(zValues[K]));
 				// The vertex orientation is always the x axis.
 				Vec3D vtxOr = new Vec3D(1, 0, 0);
 
@@ -1464,12 +1464,12 @@ namespace SYBETRO.IO.Parsers
 					try
 					{
 						//Toleranz Position
-						c.Position.Tolerance.Lower.x = nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0;
-						c.Position.Tolerance.Upper.x = nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0;
-						c.Position.Tolerance.Lower.y = lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0;
-						c.Position.Tolerance.Upper.y = lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0;
-						c.Position.Tolerance.Lower.z = uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0;
-						c.Position.Tolerance.Upper.z = uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0;
+						c.Position.Tolerance.Lower.x = xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0;
+						c.Position.Tolerance.Upper.x = xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0;
+						c.Position.Tolerance.Lower.y = yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0;
+						c.Position.Tolerance.Upper.y = yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0;
+						c.Position.Tolerance.Lower.z = zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0;
+						c.Position.Tolerance.Upper.z = zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0;
 						c.Diameter.Tolerance = new PWObjects.Attributes.DimensionTolerance(
 							strD.Count > 2 ? SYBETROTools.S2D(strD[2]) : 0,
 							strD.Count > 3 ? SYBETROTools.S2D(strD[3]) : 0);
@@ -1512,13 +1512,13 @@ namespace SYBETRO.IO.Parsers
 			{
 				//Nominal
 				List<string> lstText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
 				string dValues = (string)alfeat[cntText + 7];
 				List<string> strD = new List<string>(dValues.Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(SYBETROTools.S2D(nomValues[X]), SYBETROTools.S2D(lowTolValues[Y]), SYBETROTools.S2D(uppTolValues[Z]));
-				Vec3D dir = new Vec3D(nomValues[I], lowTolValues[J], uppTolValues[K]);
+				Vec3D pos = new Vec3D(SYBETROTools.S2D(xValues[X]), SYBETROTools.S2D(yValues[Y]), SYBETROTools.S2D(zValues[Z]));
+				Vec3D dir = new Vec3D(xValues[I], yValues[J], zValues[K]);
 				// A zero normal means no surface direction is given, so a plain point with
 				// tolerances is created instead of a comparison point.
 				if (dir.IsZero())
@@ -1527,12 +1527,12 @@ namespace SYBETRO.IO.Parsers
 					c.Position.Nominal = pos;
 					try	//tolerances may be 'F'
 					{
-						c.Position.Tolerance.Lower.x = nomValues.Count > 5 ? SYBETROTools.S2D(nomValues[5]) : 0;
-						c.Position.Tolerance.Upper.x = nomValues.Count > 6 ? SYBETROTools.S2D(nomValues[6]) : 0;
-						c.Position.Tolerance.Lower.y = lowTolValues.Count > 4 ? SYBETROTools.S2D(lowTolValues[4]) : 0;
-						c.Position.Tolerance.Upper.y = lowTolValues.Count > 5 ? SYBETROTools.S2D(lowTolValues[5]) : 0;
-						c.Position.Tolerance.Lower.z = uppTolValues.Count > 4 ? SYBETROTools.S2D(uppTolValues[4]) : 0;
-						c.Position.Tolerance.Upper.z = uppTolValues.Count > 5 ? SYBETROTools.S2D(uppTolValues[5]) : 0;
+						c.Position.Tolerance.Lower.x = xValues.Count > 5 ? SYBETROTools.S2D(xValues[5]) : 0;
+						c.Position.Tolerance.Upper.x = xValues.Count > 6 ? SYBETROTools.S2D(xValues[6]) : 0;
+						c.Position.Tolerance.Lower.y = yValues.Count > 4 ? SYBETROTools.S2D(yValues[4]) : 0;
+						c.Position.Tolerance.Upper.y = yValues.Count > 5 ? SYBETROTools.S2D(yValues[5]) : 0;
+						c.Position.Tolerance.Lower.z = zValues.Count > 4 ? SYBETROTools.S2D(zValues[4]) : 0;
+						c.Position.Tolerance.Upper.z = zValues.Count > 5 ? SYBETROTools.S2D(zValues[5]) : 0;
 					}//try
 					catch
 					{
@@ -1578,10 +1578,10 @@ namespace SYBETRO.IO.Parsers
 				}//if
 
 				List<string> lstText = new List<string>(alfeat[cntText + 2].ToString().Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				var nomValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> lowTolValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> uppTolValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				Vec3D pos = new Vec3D(SYBETROTools.S2D(nomValues[X]), SYBETROTools.S2D(lowTolValues[Y]), SYBETROTools.S2D(uppTolValues[Z]));
+				var xValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 6]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				Vec3D pos = new Vec3D(SYBETROTools.S2D(xValues[X]), SYBETROTools.S2D(yValues[Y]), SYBETROTools.S2D(zValues[Z]));
 				// The RPS object is named "RPS_" plus the feature name and refers back to the
 				// feature by its plain name.
 				var rps = this.DataStorage.GetOrCreateRpsFeaturePoint("RPS_" + Name, Name,
@@ -1700,12 +1700,11 @@ namespace SYBETRO.IO.Parsers
 		{
 			try
 			{
-				List<string> strNom = new List<string>(((string)alfeat[cntText + 3]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> strLower = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				List<string> strUpper = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
-				// The vector is taken from the i, j, k columns only; despite the name it is a
-				// direction.
-				var pos = new Vec3D(SYBETROTools.S2D(strNom[I]), SYBETROTools.S2D(strLower[J]), SYBETROTools.S2D(strUpper[K]));
+				List<string> xValues = new List<string>(((string)alfeat[cntText + 3]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> yValues = new List<string>(((string)alfeat[cntText + 4]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				List<string> zValues = new List<string>(((string)alfeat[cntText + 5]).Split(this.ColSep, StringSplitOptions.RemoveEmptyEntries));
+				// The vector is taken from the i, j, k columns only, as a direction.
+				var direction = new Vec3D(SYBETROTools.S2D(xValues[I]), SYBETROTools.S2D(yValues[J]), SYBETROTools.S2D(zValues[K]));
 
 				// The target is first looked up by the code with its first letter replaced by "M",
 				// then by the second token of the first group line with apostrophes removed.
@@ -1720,7 +1719,7 @@ namespace SYBETRO.IO.Parsers
 				// Only rectangles take the vector; for any other object type it is ignored.
 				if (obj is PWObjects.IRectangle)
 				{
-					((PWObjects.IRectangle)obj).LengthOrientation.Nominal = pos;
+					((PWObjects.IRectangle)obj).LengthOrientation.Nominal = direction;
 				}//if
 			}//try
 			catch (Exception e)
