@@ -648,12 +648,12 @@ namespace SYBETRO.IO.Compilers
         base.GatherPrimitive(nominal);
 
         GatherMaterialThickness();
-        Csv[2] = SYBETROTools.D2S(nominal ? (double)Obj.SurfacePt.Nominal.x : Obj.SurfacePt.Measured.x, "0.######");
-        Csv[3] = SYBETROTools.D2S(nominal ? (double)Obj.SurfacePt.Nominal.y : Obj.SurfacePt.Measured.y, "0.######");
-        Csv[4] = SYBETROTools.D2S(nominal ? (double)Obj.SurfacePt.Nominal.z : Obj.SurfacePt.Measured.z, "0.######");
-        Csv[5] = SYBETROTools.D2S(nominal ? (double)Obj.Normal.Nominal.i : Obj.Normal.Measured.i, "0.######");
-        Csv[6] = SYBETROTools.D2S(nominal ? (double)Obj.Normal.Nominal.j : Obj.Normal.Measured.j, "0.######");
-        Csv[7] = SYBETROTools.D2S(nominal ? (double)Obj.Normal.Nominal.k : Obj.Normal.Measured.k, "0.######");
+        Csv[2] = SYBETROTools.D2S(nominal ? Obj.SurfacePt.Nominal.x : Obj.SurfacePt.Measured.x, "0.######");
+        Csv[3] = SYBETROTools.D2S(nominal ? Obj.SurfacePt.Nominal.y : Obj.SurfacePt.Measured.y, "0.######");
+        Csv[4] = SYBETROTools.D2S(nominal ? Obj.SurfacePt.Nominal.z : Obj.SurfacePt.Measured.z, "0.######");
+        Csv[5] = SYBETROTools.D2S(nominal ? Obj.Normal.Nominal.i : Obj.Normal.Measured.i, "0.######");
+        Csv[6] = SYBETROTools.D2S(nominal ? Obj.Normal.Nominal.j : Obj.Normal.Measured.j, "0.######");
+        Csv[7] = SYBETROTools.D2S(nominal ? Obj.Normal.Nominal.k : Obj.Normal.Measured.k, "0.######");
         Csv[14] = Obj.GetCPVal(ObjectCustomProperties.OrientationString);
       }
     }

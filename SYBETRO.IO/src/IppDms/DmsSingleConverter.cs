@@ -687,7 +687,7 @@ namespace SYBETRO.IO.IppDms
           pwProperty.Measured = pwProperty.Nominal;
           return;
         }
-        Vec3D value = ((Vector3D)otherProperty).ToVec3D();
+        Vec3D value = otherProperty.ToVec3D();
         switch (attributeType)
         {
           case SYBETROAttributeType.Nominal:
@@ -710,7 +710,7 @@ namespace SYBETRO.IO.IppDms
         switch (attributeType)
         {
           case SYBETROAttributeType.Nominal:
-            value = (Vec3D)pwProperty.Nominal;
+            value = pwProperty.Nominal;
             // Shifting back on export is optional and controlled separately for nominal and
             // measured values by the converter options.
             if (DmsConverterOptions.Default.MaterialThicknessMoveBackNominal)
@@ -719,7 +719,7 @@ namespace SYBETRO.IO.IppDms
             }
             break;
           case SYBETROAttributeType.Measured:
-            value = (Vec3D)pwProperty.Measured;
+            value = pwProperty.Measured;
             if (DmsConverterOptions.Default.MaterialThicknessMoveBackMeasured)
             {
               MoveByMaterialThiknessIfRequired(ipeObject, value, MaterialMoveDirectionProp, SurfaceNormalProp, true);
@@ -731,7 +731,7 @@ namespace SYBETRO.IO.IppDms
 
         // The value from PwProp is shifted in place above; if Nominal or Measured returns the
         // stored instance rather than a copy, the PW object's own value moves as well.
-        otherProperty = ((Vec3D)value).ToVector3D();
+        otherProperty = value.ToVector3D();
       }
     }
 

@@ -50,7 +50,7 @@ namespace SYBETRO.Forms
             get
             {
                 string dmisHeader = string.Empty;
-                switch ((EDmisHeaderMode)SYBETROConfig.Default.ExportDmis.DmisHeaderMode)
+                switch (SYBETROConfig.Default.ExportDmis.DmisHeaderMode)
                 {
                     case EDmisHeaderMode.FixedGui:
                         // The fixed-mask header is built first and then expressions inside the
@@ -101,7 +101,7 @@ namespace SYBETRO.Forms
             get
             {
                 string dmisHeader = string.Empty;
-                switch ((EDmisHeaderMode)SYBETROConfig.Default.ExportDmis.DmisHeaderMode)
+                switch (SYBETROConfig.Default.ExportDmis.DmisHeaderMode)
                 {
                     case EDmisHeaderMode.Custom:
                         dmisHeader += CurrentCustomHeader.CustomObjectHeader;
