@@ -65,8 +65,7 @@ namespace SYBETRO.IO.IppDms
     protected TIpeObject CreateIpeObjectInternal()
     {
       // Each new IPE object receives a fresh system identifier.
-      var result = new TIpeObject { SystemID = DmsTools.GetNewId4Objects() };
-      return result;
+      return new TIpeObject { SystemID = DmsTools.GetNewId4Objects() };
     }
 
     #endregion

@@ -11,11 +11,10 @@ namespace SYBETRO.IO.IppDms
         /// </summary>
         public static ID4Objects GetNewId4Objects()
         {
-            var idFor = new ID4Objects
+            return new ID4Objects
             {
                 uuid = Guid.NewGuid().ToString()
             };
-            return idFor;
         }
     }
 }

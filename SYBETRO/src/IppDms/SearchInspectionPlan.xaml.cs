@@ -293,13 +293,11 @@ namespace SYBETRO.IppDms
 					Value    = TxtOwnerName.Text
 				});
 
-			var csr = new searchInspectionPlansRequest
+			return new searchInspectionPlansRequest
 			{
 				Sender        = IppConnection.SenderAppId,
 				SearchKeyList = searchItems.ToArray()
 			};
-
-			return csr;
 		}
 
 		private void btnReset_Click(object sender, RoutedEventArgs e)
