@@ -1223,8 +1223,8 @@ namespace SYBETRO.IO.Parsers
 
         /// <summary>
         /// Finds every flag character in sbline and sets the axis results from the letters that
-        /// follow each flag; the outputs are assigned after line 1150, so any value from line 1096
-        /// is replaced.
+        /// follow each flag; alignstr is assigned again once the last flag is found, so the value
+        /// taken after "RPS" is replaced.
         /// </summary>
         private void checkAlignmentAxes(string sbline, out string strAlignRule, out string alignstr, out bool xalign, out bool yalign, out bool zalign, out bool useForAlignment, out bool useXalign, out bool useYalign, out bool useZalign)
         {
@@ -1237,25 +1237,25 @@ namespace SYBETRO.IO.Parsers
                 alignstr = sbline.Substring(idx_RPS + 4, sbline.Length - idxAUSR).Trim();
             }
 
-            var ALIGN_tFlags = "fF".ToCharArray();
-            var ALIGN_hFlags = "hH".ToCharArray();
-            var ALIGN_sFlags = "sS".ToCharArray();
-            var ALIGN_zFlags = "tT".ToCharArray();
+            var ALIGN_fFlags = fTarget.ToCharArray();
+            var ALIGN_hFlags = hTarget.ToCharArray();
+            var ALIGN_sFlags = sTarget.ToCharArray();
+            var ALIGN_tFlags = tTarget.ToCharArray();
             var ALIGN_xFlags = xTarget.ToCharArray();
             var ALIGN_yFlags = yTarget.ToCharArray();
-            var ALIGN_zbFlags = zTarget.ToCharArray();
+            var ALIGN_zFlags = zTarget.ToCharArray();
 
-            var idxtFLags = sbline.IndexOfAny(ALIGN_tFlags, 0);
+            var idxfFlags = sbline.IndexOfAny(ALIGN_fFlags, 0);
             var idxhFlags = sbline.IndexOfAny(ALIGN_hFlags, 0);
             var idxXFlags = sbline.IndexOfAny(ALIGN_xFlags, 0);
             var idxYFlags = sbline.IndexOfAny(ALIGN_yFlags, 0);
-            var idxZFlags = sbline.IndexOfAny(ALIGN_zbFlags, 0);
+            var idxZFlags = sbline.IndexOfAny(ALIGN_zFlags, 0);
             var idxsFlags = sbline.IndexOfAny(ALIGN_sFlags, 0);
-            var idxZDREHFlags = sbline.IndexOfAny(ALIGN_zFlags, 0);
+            var idxtFlags = sbline.IndexOfAny(ALIGN_tFlags, 0);
 
-            if (idxtFLags > idxMax)
+            if (idxfFlags > idxMax)
             {
-                idxMax = idxtFLags;
+                idxMax = idxfFlags;
             }
 
             if (idxhFlags > idxMax)
@@ -1283,9 +1283,9 @@ namespace SYBETRO.IO.Parsers
                 idxMax = idxsFlags;
             }
 
-            if (idxZDREHFlags > idxMax)
+            if (idxtFlags > idxMax)
             {
-                idxMax = idxZDREHFlags;
+                idxMax = idxtFlags;
             }
 
             // Keeps alignstr up to and including the last flag character found; with idxMax 5 on a
@@ -1319,79 +1319,79 @@ namespace SYBETRO.IO.Parsers
 
             // Each later flag only fills in values still false, so an axis already set by H keeps
             // that result and F, T and S only add to it.
-            if (idxtFLags != -1)
+            if (idxfFlags != -1)
             {
                 if (!xalign)
                 {
-                    xalign = idxXFlags - idxtFLags <= 3 && (idxXFlags - idxtFLags) > 0;
+                    xalign = idxXFlags - idxfFlags <= 3 && (idxXFlags - idxfFlags) > 0;
                 }
 
                 if (!yalign)
                 {
-                    yalign = idxYFlags - idxtFLags <= 3 && (idxYFlags - idxtFLags) > 0;
+                    yalign = idxYFlags - idxfFlags <= 3 && (idxYFlags - idxfFlags) > 0;
                 }
 
                 if (!zalign)
                 {
-                    zalign = idxZFlags - idxtFLags <= 3 && (idxZFlags - idxtFLags) > 0;
+                    zalign = idxZFlags - idxfFlags <= 3 && (idxZFlags - idxfFlags) > 0;
                 }
 
                 if (!useForAlignment)
                 {
-                    useForAlignment = xalign | yalign | zalign && alignstr.Substring(idxtFLags, 1) == "F";
+                    useForAlignment = xalign | yalign | zalign && alignstr.Substring(idxfFlags, 1) == "F";
                 }
 
                 if (!useXalign)
                 {
-                    useXalign = xalign && alignstr.Substring(idxtFLags, 1) == "F";
+                    useXalign = xalign && alignstr.Substring(idxfFlags, 1) == "F";
                 }
 
                 if (!useYalign)
                 {
-                    useYalign = yalign && alignstr.Substring(idxtFLags, 1) == "F";
+                    useYalign = yalign && alignstr.Substring(idxfFlags, 1) == "F";
                 }
 
                 if (!useZalign)
                 {
-                    useZalign = zalign && alignstr.Substring(idxtFLags, 1) == "F";
+                    useZalign = zalign && alignstr.Substring(idxfFlags, 1) == "F";
                 }
             }
 
-            if (idxZDREHFlags != -1)
+            if (idxtFlags != -1)
             {
                 if (!xalign)
                 {
-                    xalign = idxXFlags - idxZDREHFlags <= 3 && (idxXFlags - idxZDREHFlags) > 0;
+                    xalign = idxXFlags - idxtFlags <= 3 && (idxXFlags - idxtFlags) > 0;
                 }
 
                 if (!yalign)
                 {
-                    yalign = idxYFlags - idxZDREHFlags <= 3 && (idxYFlags - idxZDREHFlags) > 0;
+                    yalign = idxYFlags - idxtFlags <= 3 && (idxYFlags - idxtFlags) > 0;
                 }
 
                 if (!zalign)
                 {
-                    zalign = idxZFlags - idxZDREHFlags <= 3 && (idxZFlags - idxZDREHFlags) > 0;
+                    zalign = idxZFlags - idxtFlags <= 3 && (idxZFlags - idxtFlags) > 0;
                 }
 
                 if (!useForAlignment)
                 {
-                    useForAlignment = xalign | yalign | zalign && alignstr.Substring(idxZDREHFlags, 1) == "T";
+                    useForAlignment = xalign | yalign | zalign && alignstr.Substring(idxtFlags, 1) == "T";
                 }
 
                 if (!useXalign)
                 {
-                    useXalign = xalign && alignstr.Substring(idxZDREHFlags, 1) == "T";
+                    useXalign = xalign && alignstr.Substring(idxtFlags, 1) == "T";
                 }
 
                 if (!useYalign)
                 {
-                    useYalign = yalign && alignstr.Substring(idxZDREHFlags, 1) == "T";
+                    useYalign = yalign && alignstr.Substring(idxtFlags, 1) == "T";
                 }
 
                 if (!useZalign)
                 {
-                    useZalign = zalign && alignstr.Substring(idxZDREHFlags, 1) == "T";
+                    useZalign = zalign && alignstr.Substring(idxtFlags, 1) == "T";
                 }
             }
 
