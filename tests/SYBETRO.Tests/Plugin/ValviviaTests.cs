@@ -19,6 +19,7 @@ namespace SYBETRO.Tests.Plugin
         private readonly ManualResetEventSlim _done = new ManualResetEventSlim();
         private Exception _error;
         private string _steps = "";
+        private ValviviaPMPAutomation _cancelOnAlign;
 
         public void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -30,7 +31,11 @@ namespace SYBETRO.Tests.Plugin
         {
         }
 
-        public void Align(double safetyFactor, bool updateable) => _steps += "align;";
+        public void Align(double safetyFactor, bool updateable)
+        {
+            _steps += "align;";
+            _cancelOnAlign?.CancelMeasure();
+        }
 
         public void Measure(EInspectionMode mode) => _steps += "measure;";
 
@@ -47,7 +52,8 @@ namespace SYBETRO.Tests.Plugin
             Base.AlignObject = this;
             Base.MeasureObject = this;
 
-            Assert.True(new ValviviaPMPAutomation(this).MeasureProcess(project));
+            var automation = new ValviviaPMPAutomation(this);
+            Assert.True(automation.MeasureProcess(project));
             Assert.True(_done.Wait(60000));
 
             Assert.Null(_error);
@@ -55,6 +61,15 @@ namespace SYBETRO.Tests.Plugin
             Assert.Equal(new[] { Path.Combine(dir, "s1.psl") }, HostWorkspace.Scans);
             string dmo = File.ReadAllText(Path.Combine(project.OutputDir, "NAB_002.dmo"));
             Assert.StartsWith("FILNAM/'NAB_002.dmo',05.2\r\nPRUEF(PRUEF)='jdoe'\r\nDS(DS)='DS-7'\r\n", dmo);
+
+            // A cancel during the run ends it before measuring and exporting.
+            _done.Reset();
+            _steps = "";
+            _cancelOnAlign = automation;
+            Assert.True(automation.MeasureProcess(project));
+            Assert.True(_done.Wait(60000));
+            Assert.Equal("align;", _steps);
+            Assert.False(File.Exists(Path.Combine(project.OutputDir, "NAB_003.dmo")));
         }
     }
 }
