@@ -213,12 +213,19 @@ namespace SYBETRO.IO.Parsers
 					if (txt_cnt == 0) text_flag = false;
 					featCode.Add(txt_cnt.ToString());
 					// The list must be decoded before it is cleared; the encode methods keep no
-					// copy of it.
-					this.encodeVWFeatures(featCode);
-					featCode.Clear();
-					text_flag = false;
-					values_flag = true;
-					txt_cnt = 0;
+					// copy of it. It is cleared even when decoding fails, so the next feature starts
+					// empty.
+					try
+					{
+						this.encodeVWFeatures(featCode);
+					}//try
+					finally
+					{
+						featCode.Clear();
+						text_flag = false;
+						values_flag = true;
+						txt_cnt = 0;
+					}//finally
 					break;
 				//Header Set
 				case "+--":
@@ -1080,8 +1087,7 @@ namespace SYBETRO.IO.Parsers
 				{
 					if (diameterLine.Trim() != "N:")
 					{
-						// Half of the parsed value is stored into the diameter.
-						D = diameter.d / 2;
+						D = diameter.d;
 					}//if N:
 					var c = DataStorage.GetOrCreateSphere(Name);
 					c.Position.Nominal = pos;
@@ -1743,9 +1749,10 @@ namespace SYBETRO.IO.Parsers
 			int p = sbline.IndexOf("Ausr");
 			if (p != -1)
 			{
-				// Branch taken when the text contains "Ausr"; otherwise the flag letters are read
-				// between "RPS" and the first apostrophe found from column 6 on.
-				checklist = sbline.Substring(i + 4, sbline.Length - p).Trim();
+				// Branch taken when the text contains "Ausr": the flag letters are read between
+				// "RPS" and "Ausr"; otherwise between "RPS" and the first apostrophe found from
+				// column 6 on.
+				checklist = sbline.Substring(i + 4, p - i - 4).Trim();
 			}//if
 			else
 			{
