@@ -96,28 +96,25 @@ namespace SYBETRO.IO.Compilers
                 if (strArray[0] == "Type")
                 {
 
-                    // AppendFormat treats braces in the cell text as format items, so a name or
-                    // value containing "{" or "}" throws or is altered here and in the two
-                    // branches below.
-                    read.AppendFormat("\"" + strArray[i] + "\"" + Separator.ToString());
+                    read.Append("\"" + strArray[i] + "\"" + Separator.ToString());
 
                 }
                 else if (i == 0 | i == 1)
                 {
-                    read.AppendFormat("\"" + strArray[i] + "\"" + Separator.ToString());
+                    read.Append("\"" + strArray[i] + "\"" + Separator.ToString());
                 }
                 else if (!string.IsNullOrEmpty(strArray[i]))
                 {
                     // Commas inside numbers become dots so a value like "12,5" from a
                     // comma-decimal culture cannot split into two columns; the separator passed in
                     // is not what is replaced, only ','.
-                    read.AppendFormat(strArray[i].Replace(",", ".") + Separator.ToString());
+                    read.Append(strArray[i].Replace(",", ".") + Separator.ToString());
                 }
                 else
                 {
                     // Empty or null cells still emit a separator so every row keeps the same 51
                     // columns as the header, whatever the feature type fills.
-                    read.AppendFormat(Separator.ToString());
+                    read.Append(Separator.ToString());
                 }
             }
 
