@@ -472,11 +472,6 @@ namespace SYBETRO.IO.Parsers
                 }
                 if (obj != null)
                 {
-                    // Column 43 holding "B" marks the feature as a reference point;
-                    // SetRpsParameters then reads columns 36 to 38, so a feature line must be at
-                    // least 44 characters long, and a shorter one throws here.
-                    if (line[43].ToString() == "B")
-                        SetRpsParameters(line, obj);
                     obj.SetCPVal(ObjectCustomProperties.IxvivanGeneralComment, m_CurrGeneralComment);
                     obj.SetCPVal(ObjectCustomProperties.IxvivanFeatureComment, m_CurrFeatureComment);
                     obj.SetCPVal(ObjectCustomProperties.IxvivanBereichsKennung, m_CurrBereichskennung);
@@ -492,6 +487,12 @@ namespace SYBETRO.IO.Parsers
                     var posfix = GetObjectNamePostfix(obj.Name);
                     obj.Name += posfix;
                     obj.SetCPVal(ObjectCustomProperties.IxvivanPostfix, posfix);
+
+                    // Column 43 holding "B" marks the feature as a reference point;
+                    // SetRpsParameters then reads columns 36 to 38, so a feature line must be at
+                    // least 44 characters long, and a shorter one throws here.
+                    if (line[43].ToString() == "B")
+                        SetRpsParameters(line, obj);
 
                     // Remembered so that following K102, K111, K112, K131 and K132 lines, which
                     // carry no name, apply to this feature; it stays set until the next feature
@@ -849,8 +850,8 @@ namespace SYBETRO.IO.Parsers
             }
             
             // The code lists only the flagged axes; for example X and Z flagged give the name
-            // "P1_RPS_XZ" for a feature P1. The obj.Name used here does not yet carry the
-            // duplicate postfix added later.
+            // "P1_RPS_XZ" for a feature P1. The obj.Name used here already carries the
+            // duplicate postfix.
             var rpsFeatpt = _objectFactory.CreateRpsFeaturePoint(obj.Name + "_RPS_" + objCode, obj.Name, x, y, z);
 
             DataStorage.AddObject(rpsFeatpt);
