@@ -113,9 +113,7 @@ namespace SYBETRO.IO.Common
             s.AppendLine("Messgruppe".PadRight(16, ' ') + this.Measset.PadRight(11, ' ').Substring(0, 11));
             s.Append("Fertigungszustand".PadRight(19, ' ') + this.Productstage.PadRight(16, ' ').Substring(0, 16));
             s.AppendLine("Ausstattung".PadRight(16, ' ') + this.Equipvariant.PadRight(11, ' ').Substring(0, 11));
-            // This line prints Supplier, not a separate field; changing the property here changes
-            // report content.
-            s.AppendLine("Fertigungsanlagen".PadRight(19, ' ') + this.Supplier.PadRight(40, ' ').Substring(0, 40));
+            s.AppendLine("Fertigungsanlagen".PadRight(19, ' ') + this.Equipprod.PadRight(40, ' ').Substring(0, 40));
             s.AppendLine("Name Pruefer".PadRight(19, ' ') + this.Name.PadRight(40, ' ').Substring(0, 40));
             s.Append("Telefon".PadRight(19, ' ') + this.Phone.PadRight(16, ' ').Substring(0, 16));
             s.AppendLine("Abteilung".PadRight(16, ' ') + this.Division.PadRight(11, ' ').Substring(0, 11));
