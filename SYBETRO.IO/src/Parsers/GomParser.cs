@@ -207,8 +207,10 @@ namespace SYBETRO.IO.Parsers {
 			}
 
 			Vec3D edge = new Vec3D(str[ NOM.DIR.X ], str[ NOM.DIR.Y ], str[ NOM.DIR.Z ]);
-			int number_of_sides = 6;
-			int.TryParse(str[ NOM.NUM_POINTS ], out number_of_sides);
+			int number_of_sides;
+			if(int.TryParse(str[ NOM.NUM_POINTS ], out number_of_sides) == false) {
+				number_of_sides = 6;
+			}
 			// A polygon with the same name as an earlier row is reused, so the last row wins for
 			// each value set here.
 			IPolygon obj = DataStorage.GetOrCreatePolygon(str[NAME]);
