@@ -87,7 +87,8 @@ namespace SYBETRO.Tests.Parsers
             const string circle = "\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,0,0,1,,,,,,8.02,-0.5,-0.5,-0.5,,,,,,,0.5,0.5,0.5,,,,,,,\"Nein\"";
             var file = Write(".asc", "\"Type\",\"Name\",\"nom-coord-x\"\n" + circle + "\n" +
                 "cmm_point,L0002,1,2,x,,,,,,,,,,,,,,,,1.1,2,3,,,,,,,,,,,,,,,,,,,,,,,,\n" +
-                "cmm_sphere,L0003,1,2,3,,,,,,,,,,,,,,,25,1,2,3,,,,,,,,,25.04,,,,,,,,,,,,,\n");
+                "cmm_sphere,L{0003},1,2,3,,,,,,,,,,,,,,,25,1,2,3,,,,,,,,,25.04,,,,,,,,,,,,,\n" +
+                "polygon_hole,L0004,1,2,3,,,,,,,0,0,1,1,0,0,,,5" + new string(',', 25) + "\n");
             new GomParser(new CD3DClass(), new List<string> { file });
             File.Delete(file);
 
@@ -96,10 +97,11 @@ namespace SYBETRO.Tests.Parsers
             Assert.Equal(8.02, c.Measured["Diameter"]);
             Assert.Equal(new[] { -0.5, 0.5 }, c.Tolerances["Position.Z"]);
             Assert.Equal(1.1, HostWorkspace.FindFeature("L0002").Measured["Position.X"]);
+            Assert.Equal("6", HostWorkspace.FindFeature("L0004").Properties["NumberOfSides"]);
 
             var lines = HostFeatures.Export(new GomCompiler(), HostFeatures.Recover());
             Assert.Contains(lines, l => l.StartsWith("\"cmm_circle\",\"L0001\",100,50,10,,,,,,,0,0,1,,,,,,8,100.1,50,10,0,0,1,,,,,,8.02,-0.5,-0.5,-0.5,"));
-            Assert.Contains(lines, l => l.StartsWith("\"cmm_sphere\",\"L0003\",1,2,3,,,,,,,,,,,,,,,25,1,2,3,,,,,,,,,25.04,"));
+            Assert.Contains(lines, l => l.StartsWith("\"cmm_sphere\",\"L{0003}\",1,2,3,,,,,,,,,,,,,,,25,1,2,3,,,,,,,,,25.04,"));
         }
 
         private const string IxvivanCsvHeader = "IPE.Name,IPE.TYPE,IPE.Origin.X,IPE.Origin.Y,IPE.Origin.Z,IPE.MainAxis.X,IPE.MainAxis.Y,IPE.MainAxis.Z,IPE.Characteristic.1," +
@@ -144,21 +146,24 @@ namespace SYBETRO.Tests.Parsers
         public void IxvivanSolReadsHeaderFeaturesAndRpsAndWritesThemBack()
         {
             Load(new IxvivanSolParser(new CD3DClass()), ".sol",
-                $"\n\n{"TYP",-19}{"BMW",-32}KW\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n{"NAME",-19}Meier\n$$\n" +
+                $"\n\n{"TYP",-19}{"BMW",-32}KW\n\n\n\n\n\n\n\n\n\n\n\n\n\n{"Fertigungsanlagen",-19}Anlage 7\n{"NAME",-19}Meier\n$$\n" +
                 "TOLU   0000050  0000050  0000050                  0000010  K701\n" +
                 "TOLL   -000050  -000050  -000050                  -000010  K702\n" +
                 "L0001  0010000  0005000  0001000                   0000800 K004\n" +
                 "N001   0000000  0000000  0100000                           K111\n" +
-                "L0002  0020000  0005000  0001000    XYZ    B               K001\n");
+                "L0002  0020000  0005000  0001000    XYZ    B               K001\n" +
+                "L0002  0030000  0005000  0001000    XY     B               K001\n");
 
             Assert.Equal("BMW", (string)ProjectCustomProperties.CPType);
             Assert.Equal("KW", (string)ProjectCustomProperties.CPKeyword);
             Assert.Equal("Meier", (string)ProjectCustomProperties.CPName);
+            Assert.Contains("Fertigungsanlagen  Anlage 7", IxvivanIstCompiler.RecoverIxvivanHeaderFromCustomProperties(null).GetAsString());
             var c = HostWorkspace.FindFeature("L0001");
             Assert.Equal(8, c.Nominal["Diameter"]);
             Assert.Equal(1, c.Nominal["Normal.Z"]);
             Assert.Equal(new[] { -0.1, 0.1 }, c.Tolerances["Diameter"]);
             Assert.Equal("L0002", HostWorkspace.FindFeature("L0002_RPS_XYZ").Properties["SubObjects"]);
+            Assert.Equal("L0002(id0)", HostWorkspace.FindFeature("L0002(id0)_RPS_XY").Properties["SubObjects"]);
 
             var sol = HostFeatures.Export(new IxvivanIstCompiler("HEADER", null, false), HostFeatures.Recover(ERecoverObjects.Nominal));
             Assert.Contains("L0001 X+010000 Y+005000 Z+001000                 W+000800 K004", sol);
@@ -170,7 +175,9 @@ namespace SYBETRO.Tests.Parsers
             Load(new VwInsParser(new CD3DClass()), ".ins",
                 "---\nT1: 'Punkt 1'\nMXA123456P\nAAA\nBBB\nCCC\nX: - 100.0 - 0.0 -0.5 0.5\nY: 50.0 - 0.0 -0.5 0.5\nZ: 10.0 - 1.0 -0.5 0.5\nD: -\n---\n" +
                 "??\n" +
-                "---\nT1: 'Loch 1'\nMXABC01234LRCA\nAAA\nNONE a b c d -Innen\nCCC\nX: - 200.0 - 0.0 -0.5 0.5\nY: 50.0 - 0.0 -0.5 0.5\nZ: 10.0 - 1.0 -0.5 0.5\nD: 8.0 -0.1 0.1\n---\n");
+                "---\nT1: 'Kaputt'\nMXABCDEFG\nAAA\nBBB\nCCC\nX: - 1.0 - 0.0 -0.5 0.5\nY: 1.0 - 0.0 -0.5 0.5\nZ: 1.0 - 1.0 -0.5 0.5\nD: -\n---\n" +
+                "---\nT1: 'RPS HXY FZ Ausr'\nMXABC01234LRCA\nAAA\nNONE a b c d -Innen\nCCC\nX: - 200.0 - 0.0 -0.5 0.5\nY: 50.0 - 0.0 -0.5 0.5\nZ: 10.0 - 1.0 -0.5 0.5\nD: 8.0 -0.1 0.1\n---\n" +
+                "---\nT1: 'Kugel 1'\nMXABC01235LRLC\nAAA\nNONE a b c d -Innen\nCCC\nX: - 300.0 - 0.0 -0.5 0.5\nY: 50.0 - 0.0 -0.5 0.5\nZ: 10.0 - 1.0 -0.5 0.5\nD: 25.0 -0.1 0.1\n---\n");
 
             var p = HostWorkspace.FindFeature("MXA123456P");
             Assert.Equal("ComparisonPoint", p.Type);
@@ -180,6 +187,8 @@ namespace SYBETRO.Tests.Parsers
             Assert.Equal(8, c.Nominal["Diameter"]);
             Assert.Equal(new[] { -0.1, 0.1 }, c.Tolerances["Diameter"]);
             Assert.Equal(new[] { -0.5, 0.5 }, c.Tolerances["Position.X"]);
+            Assert.Equal("True", HostWorkspace.FindFeature("RPS_MXABC01234LRCA").Properties["ZAlign"]);
+            Assert.Equal(25, HostWorkspace.FindFeature("MXABC01235LRLC").Nominal["Diameter"]);
         }
 
         [Fact]
